@@ -1,0 +1,243 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// This UserControl will only allow input of numeric values
+/// </summary>
+public class NumericTextBox : System.Windows.Forms.UserControl
+{
+    private System.ComponentModel.Container components;
+
+    private bool allowDecimal = false;
+
+    private bool allowNegative = false;
+
+    private string lastText = null;
+
+    private bool isUpdating = false;
+
+    internal TextBox txtNumeric;
+    private EventHandler textHasChanged;
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.txtNumeric = new TextBox();
+        this.SuspendLayout();
+        // 
+        // txtNumeric
+        // 
+        this.txtNumeric.Dock = DockStyle.Fill;
+        this.txtNumeric.Location = new Point(0, 0);
+        this.txtNumeric.Name = "txtNumeric";
+        this.txtNumeric.Size = new Size(0x41, 20);
+        this.txtNumeric.TabIndex = 0;
+        // 
+        // NumericTexBox
+        // 
+        base.Controls.Add(this.txtNumeric);
+        base.Name = "NumericTexBox";
+        this.Size = new Size(0x41, 20);
+        base.Resize += new EventHandler(OnControlResize);
+        this.ResumeLayout(false);
+        this.PerformLayout();
+
+    }
+
+    public int MaxTextLength
+    {
+        get
+        {
+            return this.txtNumeric.MaxLength;
+        }
+        set
+        {
+            this.txtNumeric.MaxLength = value;
+        }
+    }
+    public override string Text
+    {
+        get
+        {
+            return this.txtNumeric.Text;
+        }
+        set
+        {
+            this.txtNumeric.Text = value;
+        }
+    }
+    public long? NumericValue
+    {
+        get
+        {
+            // Empty text gives null; text that does not parse as a whole number, such as a
+            // decimal, also gives null.
+            if (this.txtNumeric.Text.Length == 0)
+            {
+                return new long?();
+            }
+            else 
+            {
+                try
+                {
+                    return new long?(Convert.ToInt64(this.txtNumeric.Text));
+                }
+                catch (Exception)
+                {
+                    return new long?();
+                }
+            }
+        }
+        set
+        {
+            this.txtNumeric.Text = value.ToString() ?? "";
+        }
+    }
+
+    public bool AllowNegative
+    {
+        get
+        {
+            return this.allowNegative;
+        }
+        set
+        {
+            this.allowNegative = value;
+        }
+    }
+
+    public bool AllowDecimal
+    {
+        get
+        {
+            return this.allowDecimal;
+        }
+        set
+        {
+            this.allowDecimal = value;
+        }
+    }
+
+    public event EventHandler TextHasChanged
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            this.textHasChanged = (EventHandler)Delegate.Combine(this.textHasChanged, value);
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            this.textHasChanged = (EventHandler)Delegate.Remove(this.textHasChanged, value);
+        }
+    }
+
+
+    private void OnControlResize(object sender, EventArgs e)
+    {
+
+    }
+
+    public override void Refresh()
+    {
+        // Refresh re-runs the cleaning so a change to AllowDecimal or AllowNegative applies to the
+        // text already entered.
+        this.OnNumericTextChanged(null, null);
+    }
+
+    private void OnNumericTextChanged(object sender, EventArgs e)
+    {
+        if (this.isUpdating)
+        {
+            return;
+        }
+        string str = "";
+        bool flag = false;
+        string text = this.txtNumeric.Text;
+        int index = 0;
+        while (index < text.Length)
+        {
+            char ch = text[index];
+            if (char.IsNumber(ch) || (this.allowDecimal && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)))
+            {
+                str = str + ch;
+            }
+            else if ((this.allowNegative && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)) && (str.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NegativeSign) < 0))
+            {
+                // The minus is always placed in front whatever its typed position, so "5-" becomes
+                // "-5"; only the first one is kept.
+                str = CultureInfo.CurrentCulture.NumberFormat.NegativeSign + str;
+            }
+            else if (this.allowNegative && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.PositiveSign))
+            {
+                flag = true;
+            }
+            index++;
+        }
+        // A lone minus is cleared so that it is never passed to Convert.
+        if (str == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)
+        {
+            str = "";
+        }
+        // A positive sign anywhere in the input cancels a minus, e.g. "-5+" becomes "5".
+        if (flag && str.StartsWith(CultureInfo.CurrentCulture.NumberFormat.NegativeSign))
+        {
+            str = str.Substring(CultureInfo.CurrentCulture.NumberFormat.NegativeSign.Length);
+        }
+        int num2 = str.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+        if (num2 > -1)
+        {
+            int num3 = num2 + 1;
+            for (int m = num3; m < str.Length; m++)
+            {
+                char c = str[m];
+                if (c.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)
+                {
+                    // The index is not stepped back after a removal, so in "1..2" the second of
+                    // two adjacent separators is kept.
+                    str = str.Remove(m, 1);
+                }
+            }
+        }
+        if (str.Length > 0)
+        {
+            // Reformatting through Convert drops leading zeros and a plus sign, e.g. "007" becomes
+            // "7". A value outside the Int64 range, or a lone separator, makes Convert throw here.
+            str = ((num2 > -1) ? Convert.ToDouble(str).ToString() : Convert.ToInt64(str).ToString());
+        }
+        if (this.txtNumeric.Text != str)
+        {
+            // Setting Text raises the change handler again; this flag makes that nested call
+            // return at once so cleaning does not recurse.
+            this.isUpdating = true;
+            this.txtNumeric.Text = str;
+            // Because the whole text is rewritten, the caret is put at the end, not where the user
+            // was typing.
+            this.txtNumeric.SelectionStart = this.txtNumeric.Text.Length;
+        }
+        // The event fires only when the cleaned text differs from the text last reported, so edits
+        // that are stripped away raise nothing.
+        if ((this.textHasChanged != null) && (this.lastText != this.txtNumeric.Text))
+        {
+            this.lastText = this.txtNumeric.Text;
+            this.textHasChanged(sender, e);
+        }
+        this.isUpdating = false;
+    }
+
+}

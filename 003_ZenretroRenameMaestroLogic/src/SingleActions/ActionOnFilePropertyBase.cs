@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace Zenretro.RenameMaestro.Logic.SingleActions
+{
+    /// <summary>
+    /// Base class for actions that change file properties rather than names.
+    /// </summary>
+    internal abstract class ActionOnFilePropertyBase : ActionBase
+    {
+        private readonly List<FileInformation> fileInf;
+
+        internal ActionOnFilePropertyBase(List<FileInformation> fileInfo)
+        {
+            fileInf = fileInfo;
+        }
+
+        /// <summary>
+        /// This base version records the action string and returns an empty list; derived classes
+        /// supply the result.
+        /// </summary>
+        internal virtual List<FileInformation> DoAction(string action)
+        {
+            act = action;
+
+            return (new List<FileInformation>());
+        }
+    }
+}

@@ -4,7 +4,7 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
   public class Actions : IEnumerable
   {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
   static class Base26
   {

@@ -1,20 +1,24 @@
 using System;
 using System.IO;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
   public class FileInformation
   {
     /// <summary>
-    /// Any failure reading the file is swallowed, leaving defaults and a null name.
+    /// Any failure reading the file is swallowed, leaving defaults and a null name; so does a path
+    /// that is neither a file nor a folder.
     /// </summary>
     public FileInformation(string fileFullName)
     {
+      this.guid = System.Guid.NewGuid().ToString();
       try
       {
+        if (!File.Exists(fileFullName) && !Directory.Exists(fileFullName))
+          return;
         FileInfo target = new FileInfo(fileFullName);
         this.creationTime = target.CreationTime;
-        this.lastAccessTime = target.LastWriteTime;
+        this.lastAccessTime = target.LastAccessTime;
         this.lastWriteTime = target.LastWriteTime;
         this.attributes = target.Attributes;
         this.directoryName = target.DirectoryName;
@@ -37,8 +41,9 @@ namespace Zenretro.RenameMaestro.Logic
     /// </summary>
     public FileInformation(FileInformation fileInfoToClone)
     {
+      this.guid = fileInfoToClone.Guid;
       this.creationTime = fileInfoToClone.CreationTime;
-      this.lastAccessTime = fileInfoToClone.LastWriteTime;
+      this.lastAccessTime = fileInfoToClone.LastAccessTime;
       this.lastWriteTime = fileInfoToClone.LastWriteTime;
       this.attributes = fileInfoToClone.Attributes;
       this.isDirectory = fileInfoToClone.isDirectory;
@@ -47,6 +52,30 @@ namespace Zenretro.RenameMaestro.Logic
 
       this.name = fileInfoToClone.Name;
       this.fullName = fileInfoToClone.FullName;
+    }
+
+    /// <summary>
+    /// Identifies the file across copies of this entry, in every list and step.
+    /// </summary>
+    public string Guid
+    {
+      get { return guid; }
+    }
+
+    /// <summary>
+    /// The size in bytes; null for a folder.
+    /// </summary>
+    public long? SizeInBytes
+    {
+      get { return isDirectory ? (long?)null : length; }
+    }
+
+    /// <summary>
+    /// The attribute flags as letters in the order R, H, A, S, C, E, O, T.
+    /// </summary>
+    public string AttributesAsText
+    {
+      get { return Helper.GetAttributes(attributes); }
     }
 
     public bool IsDirectory
@@ -99,7 +128,7 @@ namespace Zenretro.RenameMaestro.Logic
       set
       {
         name = value;
-        fullName = fullName.Substring(0, fullName.LastIndexOf("\\") + 1) + value;
+        fullName = fullName.Substring(0, fullName.LastIndexOf(Path.DirectorySeparatorChar) + 1) + value;
       }
     }
 
@@ -124,7 +153,7 @@ namespace Zenretro.RenameMaestro.Logic
       set
       {
         fullName = value;
-        name = fullName.Substring(fullName.LastIndexOf("\\") + 1);
+        name = fullName.Substring(fullName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
       }
     }
 
@@ -134,6 +163,7 @@ namespace Zenretro.RenameMaestro.Logic
     }
 
 
+    private readonly string guid;
     private FileAttributes attributes;
     private DateTime creationTime;
     private string directoryName;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
   class FileUtility
   {

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System;
+using System.IO;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
   /// <summary>
   /// Holds the original and changed file lists side by side, kept at the same index.
@@ -16,13 +17,35 @@ namespace Zenretro.RenameMaestro.Logic
     public int Count
     { get { return originalFiles.Count; } }
 
-    public List<FileInformation> OriginalFiles
+    /// <summary>
+    /// A folder's entry in a list of names to ignore is its name followed by this suffix.
+    /// </summary>
+    public const string FolderSuffix = "\\";
+
+    /// <summary>
+    /// Raised once for each file really added to the lists.
+    /// </summary>
+    public event EventHandler<FileAddedEventArgs> FileAdded;
+
+    /// <summary>
+    /// Raised with a file list as sender when the metadata of its files has been read.
+    /// </summary>
+#pragma warning disable CS0067
+    public event EventHandler MetaDataRetrieved;
+#pragma warning restore CS0067
+
+    /// <summary>
+    /// Set when the program closes; adding a folder's contents stops at the next file.
+    /// </summary>
+    public bool Closing { get; set; }
+
+    public FileInformationCollection OriginalFiles
     {
       get { return originalFiles; }
       set { originalFiles = value; }
     }
 
-    public List<FileInformation> CurrentFiles
+    public FileInformationCollection CurrentFiles
     {
       get { return currentFiles; }
       set { currentFiles = value; }
@@ -51,6 +74,101 @@ namespace Zenretro.RenameMaestro.Logic
       originalFiles.Add(fileInfo);
       currentFiles.Add(fileInfo);
       return true;
+    }
+
+    /// <summary>
+    /// Inserts the file at position in both lists, or appends it when position is outside them;
+    /// a path already listed is not added again.
+    /// </summary>
+    public void Add(FileInformation fileInfo, int position, bool show1TimeMessage)
+    {
+      if (Exists(fileInfo))
+        return;
+      if (position < 0 || position > originalFiles.Count)
+        position = originalFiles.Count;
+      originalFiles.Insert(position, fileInfo);
+      currentFiles.Insert(position, fileInfo);
+      FileAdded?.Invoke(this, new FileAddedEventArgs(fileInfo, position));
+    }
+
+    /// <summary>
+    /// Appends what the folder holds: its files when includeFiles, its folders when includeFolders,
+    /// and the same for every folder below it when allLevels. Names in ignoreNames are skipped
+    /// (folders as their name plus FolderSuffix), and so are reparse points, which the walk does
+    /// not enter.
+    /// </summary>
+    public void AddRecursively(FileInformation folder, bool includeFiles, bool includeFolders, bool allLevels, List<string> ignoreNames, bool show1TimeMessage)
+    {
+      if (Closing || (folder.Attributes & FileAttributes.ReparsePoint) == FileAttributes.ReparsePoint)
+        return;
+      foreach (string item in Directory.GetFiles(folder.FullName))
+      {
+        if (Closing)
+          return;
+        FileInformation newFile = new FileInformation(item);
+        if (includeFiles && newFile.FullName != null && !ignoreNames.Contains(newFile.Name))
+          Add(newFile, -1, show1TimeMessage);
+      }
+      foreach (string item in Directory.GetDirectories(folder.FullName))
+      {
+        if (Closing)
+          return;
+        FileInformation newFolder = new FileInformation(item);
+        if (newFolder.FullName == null || ignoreNames.Contains(newFolder.Name + FolderSuffix))
+          continue;
+        if (includeFolders)
+          Add(newFolder, -1, show1TimeMessage);
+        if (allLevels)
+          AddRecursively(newFolder, includeFiles, includeFolders, true, ignoreNames, show1TimeMessage);
+      }
+    }
+
+    /// <summary>
+    /// Removes the entry with this Guid from both lists.
+    /// </summary>
+    public void Remove(string guid)
+    {
+      int index = originalFiles.FindIndex(file => file.Guid == guid);
+      if (index >= 0)
+        RemoveAt(index);
+    }
+
+    /// <summary>
+    /// Moves the entries at fileIndexes, in their list order, to stand before the entry at
+    /// toPosition (or at the end), the same way in both lists so they stay paired.
+    /// </summary>
+    public void MoveRange(List<int> fileIndexes, int toPosition)
+    {
+      originalFiles = MoveRange(originalFiles, fileIndexes, toPosition);
+      currentFiles = MoveRange(currentFiles, fileIndexes, toPosition);
+    }
+
+    private static FileInformationCollection MoveRange(FileInformationCollection files, List<int> fileIndexes, int toPosition)
+    {
+      List<int> sorted = new List<int>(fileIndexes);
+      sorted.Sort();
+      FileInformationCollection moved = new FileInformationCollection();
+      FileInformationCollection rest = new FileInformationCollection();
+      int insertAt = 0;
+      for (int i = 0; i < files.Count; i++)
+      {
+        if (sorted.BinarySearch(i) >= 0)
+          moved.Add(files[i]);
+        else
+          rest.Add(files[i]);
+        if (i < toPosition && sorted.BinarySearch(i) < 0)
+          insertAt++;
+      }
+      rest.InsertRange(Math.Min(insertAt, rest.Count), moved);
+      return rest;
+    }
+
+    /// <summary>
+    /// Metadata is held per file Guid by MetaDataManager, so every list that holds these files
+    /// sees it as soon as it is read, and nothing needs copying here.
+    /// </summary>
+    public void MetaDataRetrievedUpdateStatus(FileInformationCollection files)
+    {
     }
 
     /// <summary>
@@ -101,8 +219,8 @@ namespace Zenretro.RenameMaestro.Logic
     #endregion
 
     #region private variables
-    internal List<FileInformation> originalFiles = new List<FileInformation>(); //contains original data
-    internal List<FileInformation> currentFiles = new List<FileInformation>();  //contains changed data
+    internal FileInformationCollection originalFiles = new FileInformationCollection(); //contains original data
+    internal FileInformationCollection currentFiles = new FileInformationCollection();  //contains changed data
     #endregion
   }
 }

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
     internal static class Helper
     {
@@ -11,44 +11,49 @@ namespace Zenretro.RenameMaestro.Logic
         /// </summary>
         internal static string GetAttributes(FileInfo fileInfo)
         {
+            return GetAttributes(fileInfo.Attributes);
+        }
+
+        internal static string GetAttributes(FileAttributes attributes)
+        {
             string output = "";
 
-            if ((fileInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+            if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
             {
                 output += "R";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
+            if ((attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
                 output += "H";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.Archive) == FileAttributes.Archive)
+            if ((attributes & FileAttributes.Archive) == FileAttributes.Archive)
             {
                 output += "A";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.System) == FileAttributes.System)
+            if ((attributes & FileAttributes.System) == FileAttributes.System)
             {
                 output += "S";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.Compressed) == FileAttributes.Compressed)
+            if ((attributes & FileAttributes.Compressed) == FileAttributes.Compressed)
             {
                 output += "C";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.Encrypted) == FileAttributes.Encrypted)
+            if ((attributes & FileAttributes.Encrypted) == FileAttributes.Encrypted)
             {
                 output += "E";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.Offline) == FileAttributes.Offline)
+            if ((attributes & FileAttributes.Offline) == FileAttributes.Offline)
             {
                 output += "O";
             }
 
-            if ((fileInfo.Attributes & FileAttributes.Temporary) == FileAttributes.Temporary)
+            if ((attributes & FileAttributes.Temporary) == FileAttributes.Temporary)
             {
                 output += "T";
             }

@@ -1,16 +1,19 @@
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
   /// <summary>
-  /// Links an error message to the position of a file in the list.
+  /// Links an error message to the position of a file in the list, and to the file's Guid.
   /// </summary>
   public class RenameError
   {
     //constructor
-    internal RenameError(int fileIndex, string error)
+    internal RenameError(int fileIndex, string fileGuid, string error)
     {
       fileInd = fileIndex;
+      FileGuid = fileGuid;
       err = error;
     }
+
+    public string FileGuid { get; }
 
     public string Error
     {

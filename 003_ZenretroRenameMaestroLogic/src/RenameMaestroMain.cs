@@ -1,21 +1,30 @@
 using System; 
 using System.Collections.Generic;
 using System.IO;
-using Zenretro.RenameMaestro.Logic.SingleActions;
+using Zenretro.Common.FileSystemLogic.SingleActions;
 using Zenretro.Security;
-using Zenretro.RenameMaestro.Logic;
+using Zenretro.Common.FileSystemLogic;
 
-namespace Zenretro.RenameMaestro.Logic
+namespace Zenretro.Common.FileSystemLogic
 {
     /// <summary>
     /// Holds the action list and the file lists, applies the actions in order, commits or undoes
     /// the renames, and tracks the licence and trial state.
     /// </summary>
-    public class RenameMaestroMain
+    public class Main
     {
         public const string SectionDelim = "&%:$";
 
-        private readonly string licencee;
+        /// <summary>
+        /// The number of files, counted from the top of the list, that an unlicensed user may rename
+        /// in one go.
+        /// </summary>
+        public static int MaxTrialFileCount = 5;
+
+        private string licencee;
+        private readonly string licenceSalt;
+        private readonly int licenceNumberMinimum;
+        private readonly int licenceNumberMaximum;
         private readonly bool trialPeriod;
         private DateTime? firstUsed;
         private readonly Actions actions = new Actions();
@@ -27,14 +36,29 @@ namespace Zenretro.RenameMaestro.Logic
         private readonly string timedPath = UserAppDataFolderPath + @"RenameMaestroInitial.txt";
 
         /// <summary>
-        /// Trial state and licence are checked independently; both may be set.
+        /// Trial state and licence are checked independently; both may be set. The licence is
+        /// verified with licenceSalt, and its number must lie between the two bounds.
         /// </summary>
-        public RenameMaestroMain()
+        public Main(string settingA, string settingB, int licenceNumberMinimum, int licenceNumberMaximum, object owner, string settingF, string licenceSalt, bool interactive)
         {
+            this.licenceSalt = licenceSalt;
+            this.licenceNumberMinimum = licenceNumberMinimum;
+            this.licenceNumberMaximum = licenceNumberMaximum;
+
             if (File.Exists(timedPath) && TimedLicenceOK())
             {
                 trialPeriod = true;
             }
+
+            RefreshLicence();
+        }
+
+        /// <summary>
+        /// Reads the licence file again; Licencee is set only when the file verifies.
+        /// </summary>
+        public void RefreshLicence()
+        {
+            licencee = null;
 
             if (File.Exists(boughtPath) || File.Exists(oldBoughtPath))
             {
@@ -60,7 +84,12 @@ namespace Zenretro.RenameMaestro.Logic
                         int secondLineEnd = raw.IndexOf("\r\n", firstLineEnd + 2);
 
                         string vernam = raw.Substring(firstLineEnd + 2, secondLineEnd - (firstLineEnd + 2));
-                        string licenceeCrypted = security.Encrypt(raw.Substring(0, firstLineEnd), "LICENCE_KEY_PLACEHOLDER", Convert.ToInt32(vernam));
+                        int number = Convert.ToInt32(vernam);
+                        if (number < licenceNumberMinimum || number > licenceNumberMaximum)
+                        {
+                            return;
+                        }
+                        string licenceeCrypted = security.Encrypt(raw.Substring(0, firstLineEnd), licenceSalt, number);
                         string licenceeFromFile = raw.Substring(secondLineEnd + 2, raw.Length - secondLineEnd - 4);
 
                         // If the check fails, the licensee stays null and no error text is set.
@@ -72,9 +101,9 @@ namespace Zenretro.RenameMaestro.Logic
                 }
                 catch (Exception)
                 {
-                    // Any read or parse failure puts this message in Licencee. Callers can tell it
-                    // apart from a real licensee by the "ERROR:" prefix.
-                    licencee = "ERROR:There seems to be a problem reading your licence file 'RenameMaestroLicence.txt'.\nPlease make sure it isn't open already and try opening RenameMaestro again.";
+                    // Any read, parse or verification failure leaves Licencee empty: the program
+                    // counts any non-empty Licencee as licensed.
+                    licencee = null;
                 }
             }
         }
@@ -189,9 +218,15 @@ namespace Zenretro.RenameMaestro.Logic
         }
 
         /// <summary>
-        /// actionIndex starts at 1. Only this one action is applied, to the current file list.
+        /// actionIndex starts at 1. Only this one action is applied, to the current file list; the
+        /// result is a new list of new entries with the same Guids.
         /// </summary>
-        public List<FileInformation> PreviewChanges(int actionIndex)
+        public FileInformationCollection PreviewOneActionsChanges(int actionIndex)
+        {
+            return new FileInformationCollection(PreviewChanges(actionIndex));
+        }
+
+        private List<FileInformation> PreviewChanges(int actionIndex)
         {
             switch (this.Actions[actionIndex - 1].Substring(0, 2))
             {
@@ -231,9 +266,17 @@ namespace Zenretro.RenameMaestro.Logic
                 {
                     return new ChangeCase(this.Files.CurrentFiles).DoAction(this.Actions[actionIndex - 1]);
                 }
+                case ("CT"):
+                {
+                    return new ChangeTimestamps(this.Files.CurrentFiles).DoAction(this.Actions[actionIndex - 1]);
+                }
+                case ("IF"):
+                {
+                    return new InsertFileInfo(this.Files.CurrentFiles).DoAction(this.Actions[actionIndex - 1]);
+                }
                 default: // No action to preview
                 {
-                    return this.Files.CurrentFiles;
+                    return this.Files.CurrentFiles.Clone(true, false);
                 }
             }
         }
@@ -242,7 +285,7 @@ namespace Zenretro.RenameMaestro.Logic
         {
             // The actions run on a copy of the list, so previewing leaves CurrentFiles alone until
             // a commit.
-            List<FileInformation> tempCurrent = new List<FileInformation>(this.Files.CurrentFiles);
+            List<FileInformation> tempCurrent = new FileInformationCollection(this.Files.CurrentFiles);
 
             for (int loop = 0; loop < this.Actions.Count; loop++)
             {
@@ -295,6 +338,16 @@ namespace Zenretro.RenameMaestro.Logic
                         tempCurrent = new ChangeCase(tempCurrent).DoAction(this.Actions[loop]);
                         break;
                     }
+                    case ("CT"):
+                    {
+                        tempCurrent = new ChangeTimestamps(tempCurrent).DoAction(this.Actions[loop]);
+                        break;
+                    }
+                    case ("IF"):
+                    {
+                        tempCurrent = new InsertFileInfo(tempCurrent).DoAction(this.Actions[loop]);
+                        break;
+                    }
                 }
             }
 
@@ -302,8 +355,9 @@ namespace Zenretro.RenameMaestro.Logic
         }
 
         /// <summary>
-        /// Renames each original path to its fully previewed name and returns the count that
-        /// succeeded. Failures are recorded by index and do not stop the loop.
+        /// Renames each original path to its fully previewed name, and sets the timestamps the
+        /// actions changed, for the entries of CurrentFiles (which may be fewer than the originals).
+        /// Returns the count that succeeded. Failures are recorded by file and do not stop the loop.
         /// </summary>
         public int CommitChanges()
         {
@@ -312,41 +366,36 @@ namespace Zenretro.RenameMaestro.Logic
 
             List<FileInformation> previewAll = this.PreviewAllChanges();
 
-            for (int loop = 0; loop < this.Files.OriginalFiles.Count; loop++)
+            for (int loop = 0; loop < previewAll.Count; loop++)
             {
+                FileInformation original = this.Files.OriginalFiles[loop];
                 // Files and folders need different move calls; a path that is neither is recorded
                 // as missing.
-                if (File.Exists(this.Files.OriginalFiles[loop].FullName))
+                if (File.Exists(original.FullName) || Directory.Exists(original.FullName))
                 {
                     try
                     {
-                        File.Move(this.Files.OriginalFiles[loop].FullName, previewAll[loop].FullName);
-                        // Only successful moves update CurrentFiles, so a later undo skips entries
+                        if (original.FullName != previewAll[loop].FullName)
+                        {
+                            if (original.IsDirectory)
+                                Directory.Move(original.FullName, previewAll[loop].FullName);
+                            else
+                                File.Move(original.FullName, previewAll[loop].FullName);
+                        }
+                        SetTimestamps(previewAll[loop], original);
+                        // Only successful changes update CurrentFiles, so a later undo skips entries
                         // that failed.
                         this.Files.CurrentFiles[loop] = new FileInformation(previewAll[loop]);
                         outcome++;
                     }
                     catch (Exception e)
                     {
-                        this.RenameErrors.Add(new RenameError(loop, e.Message));
-                    }
-                }
-                else if (Directory.Exists(this.Files.OriginalFiles[loop].FullName))
-                {
-                    try
-                    {
-                        Directory.Move(this.Files.OriginalFiles[loop].FullName, previewAll[loop].FullName);
-                        this.Files.CurrentFiles[loop] = new FileInformation(previewAll[loop]);
-                        outcome++;
-                    }
-                    catch (Exception e)
-                    {
-                        this.RenameErrors.Add(new RenameError(loop, e.Message));
+                        this.RenameErrors.Add(new RenameError(loop, original.Guid, e.Message));
                     }
                 }
                 else
                 {
-                    this.RenameErrors.Add(new RenameError(loop, "Unable to find this file; has it been moved or deleted?"));
+                    this.RenameErrors.Add(new RenameError(loop, original.Guid, FileNotFoundError));
                 }
             }
 
@@ -354,8 +403,13 @@ namespace Zenretro.RenameMaestro.Logic
         }
 
         /// <summary>
-        /// Moves every current path that differs from its original back to the original and returns
-        /// the count moved.
+        /// The error recorded for a file that is no longer where the list says it is.
+        /// </summary>
+        public const string FileNotFoundError = "Unable to find this file; has it been moved or deleted?";
+
+        /// <summary>
+        /// Moves every current path that differs from its original back to the original, puts the
+        /// original timestamps back, and returns the count restored.
         /// </summary>
         public int UndoCommitChanges()
         {
@@ -364,46 +418,67 @@ namespace Zenretro.RenameMaestro.Logic
 
             for (int loop = 0; loop < this.Files.currentFiles.Count; loop++)
             {
-                if (File.Exists(this.Files.CurrentFiles[loop].FullName))
+                FileInformation current = this.Files.CurrentFiles[loop];
+                FileInformation original = this.Files.OriginalFiles[loop];
+                if (File.Exists(current.FullName) || Directory.Exists(current.FullName))
                 {
                     try
                     {
-                        // Entries that were never renamed are skipped without counting as errors.
-                        if (this.Files.CurrentFiles[loop].FullName != this.Files.OriginalFiles[loop].FullName)
+                        // Entries that were never changed are skipped without counting as errors.
+                        bool moved = current.FullName != original.FullName;
+                        if (moved)
                         {
-                            File.Move(this.Files.CurrentFiles[loop].FullName, this.Files.OriginalFiles[loop].FullName);
-                            this.Files.CurrentFiles[loop] = new FileInformation(this.Files.OriginalFiles[loop]);
+                            if (current.IsDirectory)
+                                Directory.Move(current.FullName, original.FullName);
+                            else
+                                File.Move(current.FullName, original.FullName);
+                        }
+                        if (SetTimestamps(original, current) || moved)
+                        {
+                            this.Files.CurrentFiles[loop] = new FileInformation(original);
                             outcome++;
                         }
                     }
                     catch (Exception e)
                     {
-                        this.RenameErrors.Add(new RenameError(loop, e.Message));
-                    }
-                }
-                else if (Directory.Exists(this.Files.CurrentFiles[loop].FullName))
-                {
-                    try
-                    {
-                        if (this.Files.CurrentFiles[loop].FullName != this.Files.OriginalFiles[loop].FullName)
-                        {
-                            Directory.Move(this.Files.CurrentFiles[loop].FullName, this.Files.OriginalFiles[loop].FullName);
-                            this.Files.CurrentFiles[loop] = new FileInformation(this.Files.OriginalFiles[loop]);
-                            outcome++;
-                        }                        
-                    }
-                    catch (Exception e)
-                    {
-                        this.RenameErrors.Add(new RenameError(loop, e.Message));
+                        this.RenameErrors.Add(new RenameError(loop, current.Guid, e.Message));
                     }
                 }
                 else
                 {
-                    this.RenameErrors.Add(new RenameError(loop, "Unable to find this file; has it been moved or deleted?"));
+                    this.RenameErrors.Add(new RenameError(loop, current.Guid, FileNotFoundError));
                 }
             }
 
             return outcome;
+        }
+
+        /// <summary>
+        /// Writes to the file at wanted.FullName each timestamp of wanted that differs from was;
+        /// returns whether any was written.
+        /// </summary>
+        private static bool SetTimestamps(FileInformation wanted, FileInformation was)
+        {
+            bool changed = false;
+            if (wanted.CreationTime != was.CreationTime)
+            {
+                if (wanted.IsDirectory) Directory.SetCreationTime(wanted.FullName, wanted.CreationTime);
+                else File.SetCreationTime(wanted.FullName, wanted.CreationTime);
+                changed = true;
+            }
+            if (wanted.LastWriteTime != was.LastWriteTime)
+            {
+                if (wanted.IsDirectory) Directory.SetLastWriteTime(wanted.FullName, wanted.LastWriteTime);
+                else File.SetLastWriteTime(wanted.FullName, wanted.LastWriteTime);
+                changed = true;
+            }
+            if (wanted.LastAccessTime != was.LastAccessTime)
+            {
+                if (wanted.IsDirectory) Directory.SetLastAccessTime(wanted.FullName, wanted.LastAccessTime);
+                else File.SetLastAccessTime(wanted.FullName, wanted.LastAccessTime);
+                changed = true;
+            }
+            return changed;
         }
 
         /// <summary>
@@ -414,14 +489,14 @@ namespace Zenretro.RenameMaestro.Logic
         {
             get
             {
-                string appdatapath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                string appdatapath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RenameMaestro");
 
-                if (!Directory.Exists(appdatapath + @"\RenameMaestro"))
+                if (!Directory.Exists(appdatapath))
                 {
-                    Directory.CreateDirectory(appdatapath + @"\RenameMaestro");
+                    Directory.CreateDirectory(appdatapath);
                 }
 
-                return appdatapath + @"\RenameMaestro\";
+                return appdatapath + Path.DirectorySeparatorChar;
             }
         }
     }

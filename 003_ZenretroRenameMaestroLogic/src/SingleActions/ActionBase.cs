@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
   abstract class ActionBase
   {

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
   abstract class ActionOnFileNameBase : ActionBase
   {
     protected readonly List<FileInformation> originalFileInfo;
-    private readonly List<FileInformation> currentFileInfo;
+    protected readonly List<FileInformation> currentFileInfo;
 
     internal ActionOnFileNameBase(List<FileInformation> originalFileInfo, List<FileInformation> currentFileInfo)
     {

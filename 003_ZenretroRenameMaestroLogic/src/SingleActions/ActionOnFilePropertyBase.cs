@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
     /// <summary>
     /// Base class for actions that change file properties rather than names.
     /// </summary>
     internal abstract class ActionOnFilePropertyBase : ActionBase
     {
-        private readonly List<FileInformation> fileInf;
+        protected readonly List<FileInformation> fileInf;
 
         internal ActionOnFilePropertyBase(List<FileInformation> fileInfo)
         {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
   internal class ChangeAttributes : ActionBase
   {

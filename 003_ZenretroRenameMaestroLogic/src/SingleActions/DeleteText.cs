@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
   class DeleteText : ActionOnFileNameBase
   {

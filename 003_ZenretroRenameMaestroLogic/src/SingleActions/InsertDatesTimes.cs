@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
   class InsertDatesTimes : ActionOnFileNameBase
   {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
   class InsertLetters : ActionOnFileNameBase
   {
@@ -15,7 +15,8 @@ namespace Zenretro.RenameMaestro.Logic.SingleActions
       string to = GetSection("To*");
       // Letters are uppercase only when "Case*" is "U".
       bool up = GetSection("Case*") == "U";
-      int ammount = (int)GetSectionAsInt("Incr*");
+      // A rule without a direction ("Incr*" empty) does not step.
+      int ammount = GetSectionAsInt("Incr*") ?? 0;
       string tmp = from;
 
       // Equal "Fr*" and "To*" insert the same letters on every file.
@@ -43,7 +44,7 @@ namespace Zenretro.RenameMaestro.Logic.SingleActions
           {
             toInsert.Add(tmp);
             for (int j = i + 1; j < fileSections.Count; j++)
-              if (fileSections[i] == null)
+              if (fileSections[j] == null)
                 toInsert.Add(null);
               else
                 toInsert.Add("");

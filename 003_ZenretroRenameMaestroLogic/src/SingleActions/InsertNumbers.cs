@@ -1,7 +1,7 @@
 using System; 
 using System.Collections.Generic;
 
-namespace Zenretro.RenameMaestro.Logic.SingleActions
+namespace Zenretro.Common.FileSystemLogic.SingleActions
 {
     /// <summary>
     /// Inserts a running number into each name, counting either from a start value by a step or

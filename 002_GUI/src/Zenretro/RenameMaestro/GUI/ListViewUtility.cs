@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Zenretro.RenameMaestro.Logic;
+using Zenretro.Common.FileSystemLogic;
 using Zenretro.Security;
 
 namespace Zenretro.RenameMaestro.GUI

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Zenretro.RenameMaestro.Logic;
+using Zenretro.Common.FileSystemLogic;
 
 namespace Zenretro.RenameMaestro.GUI {
  public class RecursiveFolderForm : Zenretro.RenameMaestro.GUI.BaseForm {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Reflection;
-using Zenretro.RenameMaestro.Logic;
+using Zenretro.Common.FileSystemLogic;
 using Zenretro.RenameMaestro.GUI.UserControls;
 using Zenretro.Security;
 

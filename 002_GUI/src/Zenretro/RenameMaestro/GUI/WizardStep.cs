@@ -1,5 +1,5 @@
 using System;
-using Zenretro.RenameMaestro.Logic;
+using Zenretro.Common.FileSystemLogic;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -6,8 +6,13 @@ using System.Diagnostics;
 /// <summary>
 /// Present an about window with a picture, designer and version number.
 /// </summary>
-internal class AboutForm : Zenretro.Common.Controls.BaseForm
+internal class AboutForm : Zenretro.RenameMaestro.GUI.BaseForm
 {
+    internal AboutForm()
+    {
+        InitializeComponent();
+    }
+
     internal bool fromAboutButton;
     private System.ComponentModel.IContainer components = null;
     private Button btnCheckNew;
@@ -165,7 +170,6 @@ internal class AboutForm : Zenretro.Common.Controls.BaseForm
         // 
         // pictureBox1
         // 
-        this.pictureBox1.Image = ((Image)(resources.GetObject(StringTable.PictureBox1ImageKey)));
         this.pictureBox1.Location = new Point(12, 12);
         this.pictureBox1.Name = StringTable.PictureBox1Name;
         this.pictureBox1.Size = new Size(500, 104);
@@ -211,7 +215,6 @@ internal class AboutForm : Zenretro.Common.Controls.BaseForm
         this.Controls.Add(this.lblVersion);
         this.Font = new Font(StringTable.AboutFormFont, 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         this.FormBorderStyle = FormBorderStyle.FixedSingle;
-        this.Icon = ((Icon)(resources.GetObject(StringTable.AboutFormIconKey)));
         this.MaximizeBox = false;
         this.MinimizeBox = false;
         this.Name = StringTable.AboutFormName;

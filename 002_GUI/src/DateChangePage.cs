@@ -2,6 +2,12 @@ using System.Windows.Forms;
 
 public class DateChangePage : ActionEditorPanel
 {
+    public DateChangePage()
+    {
+        InitializeComponent();
+        dateChangingBy1.ValuesAltered += DatesIncrement_Changed;
+    }
+
     private const string AccessedDateTimeText = "Accessed date & time";
     private const string CreatedDateTimeText = "Created date & time";
     private const string CustomDateTimeText = "Custom date & time";

@@ -4,6 +4,11 @@ using System.Windows.Forms;
 
 public partial class EasyRenameControl : ActionEditorPanel
 {
+    public EasyRenameControl()
+    {
+        InitializeComponent();
+    }
+
 
     internal override bool CanShowPreview
     {

@@ -8,6 +8,11 @@ using System.Drawing;
 using System.Windows.Forms;
 public class FileAttributesForm : ActionEditorPanel
 {
+    public FileAttributesForm()
+    {
+        InitializeComponent();
+    }
+
     private System.ComponentModel.IContainer components;
     internal System.Windows.Forms.GroupBox grpChangeFileAttributes;
     internal System.Windows.Forms.CheckBox chkAttributesArchive;

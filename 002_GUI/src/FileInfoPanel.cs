@@ -17,9 +17,22 @@ using Zenretro.Common.FileSystemLogic;
 
 public class FileInfoPanel : ActionEditorPanel
 {
+	public FileInfoPanel()
+	{
+		InitializeComponent();
+	}
+
 
 
 	private FileInformationCollection allFiles;
+
+	private const string START_SECTION_SEPERATOR_HYPHEN = "IF&%:$";
+	private const string START_SECTION_SEPERATOR_DOUBLEQUOTE = "Se*";
+	private const string END_SECTION_SEPERATOR_DOUBLEQUOTE = "&%:$";
+	private const string GOOD_VALUE = nameof(GOOD_VALUE);
+	private const string BAD_VALUE = nameof(BAD_VALUE);
+	private const string DIVISION_TAURUS_SORT_OF = nameof(DIVISION_TAURUS_SORT_OF);
+	private static readonly string[] LOADING_MESSAGES = { nameof(LOADING_MESSAGES) };
 
 
 	private MessageSettings ourConfiguration;
@@ -408,21 +421,21 @@ public class FileInfoPanel : ActionEditorPanel
 			return null;
 		}
 
-		// The segments are written in this order: area and position after a hyphen, directory
-		// between colons, tag between equals signs, the separator in quotes, then an optional date
-		// format between colons. SetAction reads the sections back by these separators.
+		// The segments are written in this order: the code, area and position, then the directory,
+		// the tag, the separator and an optional date format, each a keyed section. SetAction reads
+		// the sections back by these keys.
 		StringBuilder builder = new StringBuilder();
 		builder.Append(START_SECTION_SEPERATOR_HYPHEN);
 		builder.Append(BuildAreaText(this.cboUseFileInfoArea));
 		builder.Append(startingPositionCode);
 		builder.Append(
-			START_SECTION_SEPERATOR_COLON + 
+			ActionXMLText.START_SECTION_SEPERATOR + 
 			this.cboUseFileInfoDirectories.SelectedItem + 
-			START_SECTION_SEPERATOR_COLON);
+			END_SECTION_SEPERATOR_DOUBLEQUOTE);
 		builder.Append(
-			START_SECTION_SEPERATOR_EQUALS + 
+			ActionXMLText.START_SECTION_SEPERATOR_EQUALS + 
 			((TagAbstract)this.lstUseFileInfoTags.SelectedItem).Name + 
-			START_SECTION_SEPERATOR_EQUALS);
+			END_SECTION_SEPERATOR_DOUBLEQUOTE);
 
 
 		builder.Append(
@@ -435,9 +448,9 @@ public class FileInfoPanel : ActionEditorPanel
 		if (this.cboUseFileInfoDatesFormat.Visible)
 		{
 
-			builder.Append(START_SECTION_SEPERATOR_COLON + 
+			builder.Append(ActionXMLText.START_SECTION_SEPERATOR_COLON + 
 				this.cboUseFileInfoDatesFormat.Text + 
-				START_SECTION_SEPERATOR_COLON);
+				END_SECTION_SEPERATOR_DOUBLEQUOTE);
 		}
 
 

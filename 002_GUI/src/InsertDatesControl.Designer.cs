@@ -7,6 +7,11 @@ using System.Windows.Forms;
 
 public class InsertDatesControl : ActionEditorPanel
 {
+    public InsertDatesControl()
+    {
+        InitializeComponent();
+    }
+
     private System.ComponentModel.IContainer components;
     internal System.Windows.Forms.GroupBox grpInsertDates;
     internal System.Windows.Forms.DateTimePicker datInsertDatesToTime;

@@ -1,5 +1,10 @@
 public class InsertLettersPanel : ActionEditorPanel
 {
+    public InsertLettersPanel()
+    {
+        InitializeComponent();
+    }
+
 	private System.ComponentModel.IContainer components = null;
 	internal System.Windows.Forms.GroupBox grpInsertLetters;
 	internal LettersOnlyTextBox txtInsertLettersTo;

@@ -9,6 +9,11 @@ using Zenretro.Common.FileSystemLogic;
 
 public class InsertNumbersPanel : ActionEditorPanel
 {
+    public InsertNumbersPanel()
+    {
+        InitializeComponent();
+    }
+
     #region Member Variables
 
     private System.ComponentModel.IContainer components;

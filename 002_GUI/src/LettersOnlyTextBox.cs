@@ -3,6 +3,12 @@ using System.Windows.Forms;
 
 public class LettersOnlyTextBox : UserControl
 {
+    public LettersOnlyTextBox()
+    {
+        InitializeComponent();
+        textBox.TextChanged += OnInnerTextChanged;
+    }
+
     private System.ComponentModel.Container components;
     private String lastText;
     private bool isUpdating;

@@ -10,6 +10,12 @@ using System.Runtime.CompilerServices;
 /// </summary>
 public class NumericTextBox : System.Windows.Forms.UserControl
 {
+    public NumericTextBox()
+    {
+        InitializeComponent();
+        txtNumeric.TextChanged += OnNumericTextChanged;
+    }
+
     private System.ComponentModel.Container components;
 
     private bool allowDecimal = false;

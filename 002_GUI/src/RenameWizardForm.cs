@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
+internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
 {
     internal const string argumentFileCache = "watcher.config";
     private const string HomeButtonCaption = "   &Home";
@@ -17,7 +17,7 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
     internal readonly Zenretro.Common.FileSystemLogic.Main fslMain;
     internal readonly List<FileListing> wizardSteps;
     internal int actionCounter = 0;
-    private AboutForm aboutForm;
+    private Zenretro.RenameMaestro.GUI.SplashForm aboutForm;
     internal bool ignoreListViewSelection = false;
     private bool silentMode;
     private bool suppressActionSelection = false;
@@ -87,6 +87,41 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
     private System.IO.FileSystemWatcher argumentWatcher;
     private int filesAddedCount;
     private short folderAddOption;
+
+    /// <summary>
+    /// Loads the settings and the logic, builds the window, shows the start-up splash (which primes
+    /// every step panel), adds the paths given on the command line and watches for paths handed
+    /// over by a later start.
+    /// </summary>
+    internal RenameWizardForm(string[] args)
+    {
+        silentMode = true;
+        watcherLock = new object();
+        wizardSteps = new List<FileListing>();
+        config = Zenretro.Common.Controls.ZenretroConfigUtility.LoadConfig<MessageSettings>();
+        fslMain = NewMainLogic;
+        Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+        versionString = version.Major + "." + version.Minor + "." + version.Revision;
+        InitializeComponent();
+        vwOriginal.VirtualMode = true;
+        vwPreview.VirtualMode = true;
+        vwOriginal.ListView.ItemSelectionChanged += vwOriginal_ItemSelectionChanged;
+        vwPreview.ListView.ItemSelectionChanged += vwPreview_ItemSelectionChanged;
+        foreach (ActionEditorPanel panel in new ActionEditorPanel[] { actEasyRename, actChangeCase, actChangeTimestamps, actInsertNumbers, actUseFileInfo, actInsertLetters, actInsertText, actChangeAttributes, actDeleteText, actFindAndReplaceText })
+        {
+            panel.ShowPreviewPlease += ShowPreview;
+        }
+        fslMain.Files.FileAdded += Files_FileAdded;
+        fslMain.Files.MetaDataRetrieved += Files_MetaDataRetrieved;
+        ResetPreview();
+        aboutForm = new Zenretro.RenameMaestro.GUI.SplashForm { Owner = this };
+        aboutForm.LoadMe();
+        if (args.Length > 0)
+        {
+            AddFiles(args);
+        }
+        StartArgumentWatcher();
+    }
 
     internal static Zenretro.Common.FileSystemLogic.Main NewMainLogic
     {
@@ -603,7 +638,7 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
 
     private void btnAbout_Click(object sender, EventArgs e)
     {
-        aboutForm = new AboutForm { Owner = this, fromAboutButton = true };
+        aboutForm = new Zenretro.RenameMaestro.GUI.SplashForm { Owner = this, fromAboutButton = true };
         aboutForm.ShowDialog(this);
         fslMain.RefreshLicence();
         UpdateTitle();
@@ -1116,20 +1151,15 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
         vwPreview.ContextMenuStrip = false;
         vwPreview.Cursor = Cursors.Default;
         vwPreview.Dock = DockStyle.Fill;
-        vwPreview.ExtraInfo = (Dictionary<string, string>)resources.GetObject(StringTable.ឤᙂ);
         vwPreview.Font = new Font(StringTable.ឦᙂ, 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        vwPreview.FontColour = (List<Color>)(resources.GetObject(StringTable.ឨᙂ));
         vwPreview.ListViewSelectedColour = System.Drawing.Color.Black;
         vwPreview.Location = new System.Drawing.Point(0, 0);
         vwPreview.Margin = new System.Windows.Forms.Padding(0);
         vwPreview.MaxFileCount = 0;
         vwPreview.Name = StringTable.ឪᙂ;
-        vwPreview.SelectedGuids = (List<string>)resources.GetObject(StringTable.ឬᙂ);
-        vwPreview.SelectedIndexes = (List<int>)resources.GetObject(StringTable.ឮᙂ);
         vwPreview.Size = new System.Drawing.Size(340, 423);
         vwPreview.TabIndex = 0;
         vwPreview.TabStop = false;
-        vwPreview.ToolTip = (List<string>)(resources.GetObject(StringTable.ឰᙂ));
         vwPreview.VirtualListFiles = null;
         vwPreview.VirtualMode = false;
         vwPreview.FilesSorted += new System.EventHandler<Zenretro.Common.FileSystemControls.FilesSortedEventArgs>(this.vwPreview_FilesSorted);
@@ -1152,20 +1182,15 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
         vwOriginal.ContextMenuStrip = true;
         vwOriginal.Cursor = Cursors.Default;
         vwOriginal.Dock = DockStyle.Fill;
-        vwOriginal.ExtraInfo = (Dictionary<string, string>)resources.GetObject(StringTable.hc);
         vwOriginal.Font = new Font(StringTable.he, 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        vwOriginal.FontColour = (List<Color>)(resources.GetObject(StringTable.hg));
         vwOriginal.ListViewSelectedColour = System.Drawing.Color.Black;
         vwOriginal.Location = new System.Drawing.Point(0, 0);
         vwOriginal.Margin = new System.Windows.Forms.Padding(0);
         vwOriginal.MaxFileCount = 0;
         vwOriginal.Name = StringTable.hi;
-        vwOriginal.SelectedGuids = (List<string>)resources.GetObject(StringTable.hj);
-        vwOriginal.SelectedIndexes = (List<int>)resources.GetObject(StringTable.hl);
         vwOriginal.Size = new System.Drawing.Size(335, 423);
         vwOriginal.TabIndex = 1;
         vwOriginal.TabStop = false;
-        vwOriginal.ToolTip = (List<string>)(resources.GetObject(StringTable.hn));
         vwOriginal.VirtualListFiles = null;
         vwOriginal.VirtualMode = false;
         vwOriginal.FilesDragDropped += new System.EventHandler<Zenretro.Common.FileSystemControls.FilesToAddEventArgs>(this.vwOriginal_FilesDragDropped);
@@ -1479,7 +1504,6 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
         Controls.Add(lblPreviewTitle);
         Controls.Add(lblOriginalTitle);
         Font = new Font(StringTable.ᢢᙂ, 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        Icon = (Icon)resources.GetObject(StringTable.ᢤᙂ);
         MinimumSize = new System.Drawing.Size(766, 500);
         Name = StringTable.ᢦᙂ;
         SizeGripStyle = SizeGripStyle.Show;
@@ -1724,19 +1748,18 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
                     {
                         folderAddOption = config.DisplayOrder;
                     }
-                    // In silent mode no dialog can be shown, so an unset choice falls back to 5,
+                    // In silent mode no dialog can be shown, so an unset choice falls back to 1,
                     // which adds only the folder itself.
                     if (silentMode && folderAddOption == 0)
                     {
-                        folderAddOption = 5;
+                        folderAddOption = 1;
                     }
                     else if (!silentMode && config.DisplayOrder == 0)
                     {
-                        var dialog = new OptionsForm(fileInfo.Name, folderAddOption);
+                        var dialog = new Zenretro.RenameMaestro.GUI.RecursiveFolderForm(fileInfo.Name);
                         dialog.ShowDialog(this);
                         // The dialog reports its answer through Tag, and the answer is kept in
-                        // folderAddOption so it is offered as the default for the next folder in
-                        // the same batch.
+                        // folderAddOption for the next folder in the same batch.
                         folderAddOption = Convert.ToInt16(dialog.Tag);
                         if (dialog.chkAlwaysAnswer.Checked)
                         {
@@ -1750,25 +1773,13 @@ internal class RenameWizardForm : Zenretro.Common.Controls.BaseForm
                             continue;
                         }
                     }
-                    // The sign of folderAddOption is passed separately as the first flag of
-                    // AddRecursively, and the magnitude picks the variant. Values 2, 4, 6 and 8
-                    // include subfolders, and 3, 4, 7 and 8 include hidden folders. Values above 4
-                    // also add the folder itself, and 5 adds only the folder. For example, 6 adds
-                    // the folder plus its subfolders, but not hidden ones.
-                    int option = Math.Abs(folderAddOption);
-                    if (option == 5)
+                    // The answers are those of Utility.RecurseFolderOptions: 1 adds just the
+                    // folder; 2 to 5 add the folder and what it holds: 2 its files, 3 its folders,
+                    // 4 both, 5 everything at all levels.
+                    fslMain.Files.Add(fileInfo, position, show1TimeMessage);
+                    if (folderAddOption > 1)
                     {
-                        fslMain.Files.Add(fileInfo, position, show1TimeMessage);
-                    }
-                    else
-                    {
-                        bool includeSubDirectories = option == 2 || option == 4 || option == 6 || option == 8;
-                        bool includeHiddenDirectories = option == 3 || option == 4 || option == 7 || option == 8;
-                        if (option > 4)
-                        {
-                            fslMain.Files.Add(fileInfo, position, show1TimeMessage);
-                        }
-                        fslMain.Files.AddRecursively(fileInfo, (folderAddOption >= 0), includeSubDirectories, includeHiddenDirectories, config.DefaultLabels, show1TimeMessage);
+                        fslMain.Files.AddRecursively(fileInfo, folderAddOption != 3, folderAddOption != 2, folderAddOption == 5, config.DefaultLabels, show1TimeMessage);
                     }
                 }
             }

@@ -8,8 +8,13 @@ using Zenretro.Common.FileSystemControls;
 using Zenretro.Common.FileSystemLogic;
 
 internal class SettingsForm
-	:BaseForm
+	:Zenretro.RenameMaestro.GUI.BaseForm
 {
+	internal SettingsForm()
+	{
+		InitializeComponent();
+	}
+
 	private RenameWizardForm mainForm;
 	private IContainer components;
 	private Button btnClose;
@@ -473,7 +478,6 @@ internal class SettingsForm
 		base.Controls.Add(this.btnSave);
 		base.Controls.Add(this.chkTopMost);
 		this.Font = new Font(StringTable.FormFontName, 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		base.Icon = (Icon) resources.GetObject(StringTable.IconResourceKey);
 		base.MaximizeBox =  false;
 		base.MinimizeBox =  false;
 		this.MinimumSize = new Size(0x146, 0x1ce);

@@ -6,6 +6,11 @@ using System.Runtime.CompilerServices;
 
 public class StartingPositionPicker : UserControl
 {
+    public StartingPositionPicker()
+    {
+        InitializeComponent();
+    }
+
 
     IContainer components;
     Label warningLabel;

@@ -4,6 +4,11 @@ using System.Windows.Forms;
 
 public partial class TruncateTextControl : ActionEditorPanel
 {
+    public TruncateTextControl()
+    {
+        InitializeComponent();
+    }
+
     internal override bool CanShowPreview
     {
         get

@@ -20,6 +20,12 @@ class ListViewItemComparer : IComparer
     private int _mColumn; // Column on which to sort
     private SortMode _mSorting; // Direction of sort
 
+    internal ListViewItemComparer(int column, SortMode sorting)
+    {
+        _mColumn = column;
+        _mSorting = sorting;
+    }
+
     /// <summary>
     /// Both items must be ListViewItems with at least eight subitems, since the folder modes read
     /// index 7.

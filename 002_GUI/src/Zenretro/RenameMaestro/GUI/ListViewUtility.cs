@@ -290,7 +290,7 @@ namespace Zenretro.RenameMaestro.GUI
         /// <summary>
         /// Method that reaffirms the selection in preview to selection in the original list view
         /// </summary>
-        internal static void ReaffirmSelectedInPreview(MainForm mainForm, ListView original, ListView preview)
+        internal static void ReaffirmSelectedInPreview(RenameWizardForm mainForm, ListView original, ListView preview)
         {
             //List file sizes are different - forget it
             if (original.Items.Count != preview.Items.Count)

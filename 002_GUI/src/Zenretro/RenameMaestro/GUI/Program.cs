@@ -74,7 +74,7 @@ namespace Zenretro.RenameMaestro.GUI
                     GC.KeepAlive(mutex);
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
-                    Application.Run(new MainForm(args));
+                    Application.Run(new RenameWizardForm(args));
                 }
                 catch (Exception)
                 { }

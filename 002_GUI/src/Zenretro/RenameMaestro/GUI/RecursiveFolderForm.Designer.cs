@@ -176,7 +176,6 @@ namespace Zenretro.RenameMaestro.GUI {
    //
    //pictureBox1
    //
-   this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
    this.pictureBox1.Location = new System.Drawing.Point(22, 22);
    this.pictureBox1.Name = "pictureBox1";
    this.pictureBox1.Size = new System.Drawing.Size(72, 72);

@@ -211,7 +211,6 @@ namespace Zenretro.RenameMaestro.GUI
             // 
             // picBanner
             // 
-            this.picBanner.Image = ((System.Drawing.Image)(resources.GetObject("picBanner.Image")));
             this.picBanner.Location = new System.Drawing.Point(12, 12);
             this.picBanner.Name = "picBanner";
             this.picBanner.Size = new System.Drawing.Size(500, 104);
@@ -300,7 +299,6 @@ namespace Zenretro.RenameMaestro.GUI
             this.Controls.Add(this.picThanks);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -325,10 +323,10 @@ namespace Zenretro.RenameMaestro.GUI
         /// <summary>
         /// The licence file is written as three lines: name, seat count and key.
         /// </summary>
-        readonly string boughtPath = RenameMaestroMain.UserAppDataFolderPath + "RenameMaestroLicence.txt";
+        readonly string boughtPath = Main.UserAppDataFolderPath + "RenameMaestroLicence.txt";
         readonly SecurityCentral security = new SecurityCentral();
 
-        RenameMaestroMain renameMain = new RenameMaestroMain();
+        Main renameMain = RenameWizardForm.NewMainLogic;
 
         public SplashForm()
 		{
@@ -545,12 +543,12 @@ namespace Zenretro.RenameMaestro.GUI
 			this.lblVersion.Visible = false;
 			this.lblLoading.Visible = true;
 
-			((MainForm)this.Owner).InitializeComponent();
+			((RenameWizardForm)this.Owner).InitializeComponent();
 
-			for (int cx = 0; cx < ((MainForm)this.Owner).lstActions.Items.Count; cx++)
+			for (int cx = 0; cx < ((RenameWizardForm)this.Owner).lstActions.Items.Count; cx++)
 			{
-				((MainForm)this.Owner).lstActions.SelectedIndex = cx;
-				((MainForm)this.Owner).btnPrevious_Click(null, null);
+				((RenameWizardForm)this.Owner).lstActions.SelectedIndex = cx;
+				((RenameWizardForm)this.Owner).btnPrevious_Click(null, null);
 				Application.DoEvents();
 			}
 
@@ -623,7 +621,7 @@ namespace Zenretro.RenameMaestro.GUI
 						}
 
 						// Reloaded so that Licencee reflects the file just written.
-						this.renameMain = new RenameMaestroMain();
+						this.renameMain = RenameWizardForm.NewMainLogic;
 					}
 
 					catch (Exception)
@@ -722,7 +720,7 @@ namespace Zenretro.RenameMaestro.GUI
 	class FileTypeIcons
 	{
 		// Retrieve the file icon associated with a specific file
-		internal static System.Drawing.Icon GetFileIcon(MainForm frmMain, string fileName)
+		internal static System.Drawing.Icon GetFileIcon(RenameWizardForm frmMain, string fileName)
 		{
 			SHFILEINFO info = new SHFILEINFO();
 

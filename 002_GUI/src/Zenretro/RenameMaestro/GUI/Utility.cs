@@ -37,6 +37,7 @@ namespace Zenretro.RenameMaestro.GUI
         // used for UK-based system support
         internal static readonly CultureInfo ukCulture = new CultureInfo("en-GB", false);
 
+#if VERSION_A_MAIN_WINDOW // filled the older main window's panels; WizardStepBinder does this now
         /// <summary>
         /// Restores one saved step into its panel's controls. Codes CA, CT and IF have no fields to
         /// restore here.
@@ -249,6 +250,7 @@ namespace Zenretro.RenameMaestro.GUI
             }
             form.cboMyActions.SelectedIndex = -1;
         }
+#endif
 
         /// <summary>
         /// The "spl*" value is a one-letter code followed by a number, so "P3" gives 3. A missing

@@ -18,7 +18,7 @@ namespace Zenretro.Common.FileSystemControls
         /// </summary>
         String configName_;
 
-        public override String ConfigName
+        public override String Title
         {
             get { return configName_; }
             set { configName_ = value; }
@@ -30,7 +30,7 @@ namespace Zenretro.Common.FileSystemControls
         /// Backs the base class list of one-time notices; starts null until the base class or a
         /// deserializer assigns it.
         /// </summary>
-        protected override List<OneTimeMessage> oneTimeMessages
+        protected override List<OneTimeMessage> OneTimeMessages
         {
             get { return oneTimeMessages_; }
             set { oneTimeMessages_ = value; }

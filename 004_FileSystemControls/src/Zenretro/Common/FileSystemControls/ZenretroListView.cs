@@ -14,6 +14,16 @@ namespace Zenretro.Common.FileSystemControls
 {
     public class ZenretroListView : UserControl
     {
+        public ZenretroListView()
+        {
+            InitializeComponent();
+            ListView.Invalidated += ListView_InvalidatedEvent;
+            AdHocCache = new Dictionary<int, ListViewItem>();
+            AdHocImageCache = new Dictionary<int, int>();
+            if (Config == null)
+                Config = ZenretroConfigUtility.LoadConfig<FileSystemControlsConfig>();
+        }
+
         #region ' Member Variables and Properties '
 
         private static FileSystemControlsConfig Config;

@@ -9,6 +9,8 @@ namespace Zenretro.Common.FileSystemControls
     /// </summary>
     public class FilesAddedEventArgs : EventArgs
     {
+        public FilesAddedEventArgs(int addedFilesCount) { addedFilesCount_ = addedFilesCount; }
+
         int addedFilesCount_;
 
         /// <summary>
@@ -27,6 +29,8 @@ namespace Zenretro.Common.FileSystemControls
     /// </summary>
     public class FilesSortedEventArgs : EventArgs
     {
+        public FilesSortedEventArgs(string columnName, SortOrder sortOrder) { columnName_ = columnName; sortOrder_ = sortOrder; }
+
         string columnName_;
         SortOrder sortOrder_;
 
@@ -54,6 +58,8 @@ namespace Zenretro.Common.FileSystemControls
     /// </summary>
     public class FilesToAddEventArgs : EventArgs
     {
+        public FilesToAddEventArgs(String[] files, int? position) { files_ = files; position_ = position; }
+
         String[] files_;
         /// <summary>
         /// Null means no position was given and placement is left to the handler.
@@ -85,6 +91,8 @@ namespace Zenretro.Common.FileSystemControls
     /// </summary>
     public class FilesMovedEventArgs : EventArgs
     {
+        public FilesMovedEventArgs(List<int> fileIndexes, int toPosition) { fileIndexes_ = fileIndexes; this.toPosition = toPosition; }
+
         /// <summary>
         /// Positions in the list, not file identifiers, so they only hold while the list order is
         /// unchanged.
@@ -116,6 +124,8 @@ namespace Zenretro.Common.FileSystemControls
     /// </summary>
     public class FilesEventArgs : EventArgs
     {
+        public FilesEventArgs(List<String> fileGuids) { fileGuids_ = fileGuids; }
+
         /// <summary>
         /// Identifiers as strings; the list may hold duplicates, since nothing here removes them.
         /// </summary>
@@ -137,6 +147,8 @@ namespace Zenretro.Common.FileSystemControls
     /// </summary>
     public class FileMovedEventArgs : EventArgs
     {
+        public FileMovedEventArgs(int fromPosition, int toPosition) { fromPosition_ = fromPosition; toPosition_ = toPosition; }
+
         int fromPosition_;
         int toPosition_;
 

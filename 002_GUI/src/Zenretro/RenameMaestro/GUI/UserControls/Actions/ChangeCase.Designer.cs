@@ -12,8 +12,8 @@ using System.Windows.Forms;
 
 
 
-namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
- public partial class ChangeCase : Zenretro.RenameMaestro.GUI.UserControls.ActionControl
+
+ public partial class ChangeCaseControl : ActionEditorPanel
   {
     private System.ComponentModel.IContainer components;
 
@@ -30,7 +30,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
     internal System.Windows.Forms.GroupBox grpChangeCase;
     internal NumericTextBox txtChangeCaseAll;
     internal System.Windows.Forms.Label lblChangeCaseAll2;
-    internal Zenretro.RenameMaestro.GUI.UserControls.StartingPostionList splChangeCase;
+    internal StartingPositionPicker splChangeCase;
     internal System.Windows.Forms.ComboBox cboChangeCaseOptions;
     internal System.Windows.Forms.Label label3;
     internal System.Windows.Forms.Label label11;
@@ -44,7 +44,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
      this.chkChangeCaseAll = new System.Windows.Forms.CheckBox();
      this.txtChangeCaseAll = new NumericTextBox();
      this.lblChangeCaseAll2 = new System.Windows.Forms.Label();
-     this.splChangeCase = new Zenretro.RenameMaestro.GUI.UserControls.StartingPostionList();
+     this.splChangeCase = new StartingPositionPicker();
      this.cboChangeCaseOptions = new System.Windows.Forms.ComboBox();
      this.label3 = new System.Windows.Forms.Label();
      this.label11 = new System.Windows.Forms.Label();
@@ -90,12 +90,12 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
      //txtChangeCaseAll
      //
      this.txtChangeCaseAll.AllowDecimal = false;
-     this.txtChangeCaseAll.AllowPlusAndMinusSigns = false;
+     this.txtChangeCaseAll.AllowNegative = false;
      this.txtChangeCaseAll.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
      this.txtChangeCaseAll.Location = new System.Drawing.Point(56, 192);
-     this.txtChangeCaseAll.MaxLength = 3;
+     this.txtChangeCaseAll.MaxTextLength = 3;
      this.txtChangeCaseAll.Name = "txtChangeCaseAll";
-     this.txtChangeCaseAll.Number = null;
+     this.txtChangeCaseAll.NumericValue = null;
      this.txtChangeCaseAll.Size = new System.Drawing.Size(36, 21);
      this.txtChangeCaseAll.TabIndex = 5;
      this.txtChangeCaseAll.TextHasChanged += new System.EventHandler(this.txtChangeCaseAll_TextHasChanged);
@@ -113,11 +113,10 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
      //
      this.splChangeCase.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
      this.splChangeCase.Location = new System.Drawing.Point(16, 131);
-     this.splChangeCase.MaxLength = 3;
+     this.splChangeCase.DigitCount = 3;
      this.splChangeCase.Name = "splChangeCase";
-     this.splChangeCase.SelectedText = StartingPostionList.SelectedValue.Start;
+     this.splChangeCase.SelectedPosition = StartingPositionPicker.StartingPosition.Start;
      this.splChangeCase.Size = new System.Drawing.Size(144, 40);
-     this.splChangeCase.StartingPosition = 1;
      this.splChangeCase.TabIndex = 3;
      this.splChangeCase.StartingPostionList_Changed += new System.EventHandler(this.splChangeCase_StartingPostionList_Changed);
      //
@@ -175,7 +174,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
      this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
      this.Controls.Add(this.grpChangeCase);
-     this.Name = "ChangeCase";
+     this.Name = "ChangeCaseControl";
      this.grpChangeCase.ResumeLayout(false);
      this.grpChangeCase.PerformLayout();
      this.ResumeLayout(false);
@@ -184,4 +183,4 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
 
   }
 
-}
+

@@ -7,13 +7,47 @@ using System.ComponentModel;
 
 
 
-namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
- partial class ChangeCase
+
+ public partial class ChangeCaseControl
   {
-   public ChangeCase()
+   public ChangeCaseControl()
    {
     //This call is required by the Windows Form Designer.
     InitializeComponent();
+    // The case rules count positions from the start only, so the end position is not offered.
+    this.splChangeCase.RemoveDropDownItem(StartingPositionPicker.StartingPosition.End);
+   }
+
+   internal override bool CanShowPreview => this.cboChangeCaseArea.SelectedIndex >= 0;
+
+   internal override void RefreshControls() {
+    this.chkChangeCaseAll_CheckedChanged(null, null);
+   }
+
+   internal override void Reset() {
+    this.cboChangeCaseArea.SelectedIndex = 0;
+    this.txtChangeCaseAll.Text = "";
+    this.splChangeCase.SelectedPosition = StartingPositionPicker.StartingPosition.Start;
+    this.splChangeCase.StartingPositionClear();
+    this.cboChangeCaseOptions.SelectedIndex = 0;
+    this.chkChangeCaseAll.Checked = true;
+   }
+
+   /// <summary>
+   /// The whole text ("Wh*1000" from the start), or a count of characters from the chosen
+   /// position, changed to the case at the option's index ("Ch*"); null while incomplete.
+   /// </summary>
+   internal override string GetAction() {
+    if (this.cboChangeCaseOptions.SelectedIndex < 0 || this.cboChangeCaseArea.SelectedIndex < 0)
+     return null;
+    string action = "CC&%:$" + BuildAreaText(this.cboChangeCaseArea);
+    if (this.chkChangeCaseAll.Checked)
+     action += "spl*B&%:$Wh*1000&%:$";
+    else if (this.txtChangeCaseAll.NumericValue > 0 && StartingPositionIsValid(this.splChangeCase))
+     action += BuildStartingCode(this.splChangeCase) + "Wh*" + this.txtChangeCaseAll.NumericValue + "&%:$";
+    else
+     return null;
+    return action + "Ch*" + this.cboChangeCaseOptions.SelectedIndex + "&%:$";
    }
 
   #region Event Handling
@@ -36,12 +70,12 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
      this.lblChangeCaseAll1.Enabled = false;
      this.lblChangeCaseAll2.Enabled = false;
      this.txtChangeCaseAll.Enabled = false;
-     this.splChangeCase.Enabled = false;
+     this.splChangeCase.IsPositionEnabled = false;
     } else {
      this.lblChangeCaseAll1.Enabled = true;
      this.lblChangeCaseAll2.Enabled = true;
      this.txtChangeCaseAll.Enabled = true;
-     this.splChangeCase.Enabled = true;
+     this.splChangeCase.IsPositionEnabled = true;
     }
 
     // Runs the count check too, so toggling also resets an empty or zero count and refreshes the
@@ -68,4 +102,4 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions {
 
  }
 
-}
+

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Text;
-using Zenretro.Utility;
 
 namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using StartingPostionList = Zenretro.RenameMaestro.GUI.UserControls.ActionHelpers.StartingPostionList;
 
 namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 {

@@ -36,8 +36,8 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
             // Preview is switched off while the case of both boxes is changed, so those text
             // changes return early in txtInsertLetters_TextHasChanged instead of re-entering it.
             // The saved flag is restored afterwards, and one preview follows.
-            bool o = GroupBoxUtility.allowPreview;
-            GroupBoxUtility.allowPreview = false;
+            bool o = ActionEditorPanel.AllowPreview;
+            ActionEditorPanel.AllowPreview = false;
 
             if (cboInsertLettersAsc.Enabled && cboInsertLettersAsc.SelectedItem != null)
             {
@@ -58,14 +58,14 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
             txtInsertLettersFrom.Refresh();
             txtInsertLettersTo.Refresh();
 
-            GroupBoxUtility.allowPreview = o;
+            ActionEditorPanel.AllowPreview = o;
             ShowPreview(null, null);
         }
 
         internal void txtInsertLetters_TextHasChanged(object sender, System.EventArgs e)
         {
-            if (!GroupBoxUtility.allowPreview) {return;}
-            GroupBoxUtility.allowPreview = false;
+            if (!ActionEditorPanel.AllowPreview) {return;}
+            ActionEditorPanel.AllowPreview = false;
 
             // The caret position is saved because rewriting Text can move it. It is put back in
             // both branches below.
@@ -104,7 +104,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 
                 // This must be true before the call, because the handler restores whatever flag it
                 // finds. Leaving it false would keep the preview off afterwards.
-                GroupBoxUtility.allowPreview = true;
+                ActionEditorPanel.AllowPreview = true;
                 cboInsertLettersAsc_SelectedIndexChanged(null, null);
 
                 ((TextBox)sender).SelectionStart = o;
@@ -113,7 +113,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
             {
                 // The handler runs before the combo is disabled, so it still applies the previous
                 // case choice once.
-                GroupBoxUtility.allowPreview = true;
+                ActionEditorPanel.AllowPreview = true;
                 cboInsertLettersAsc_SelectedIndexChanged(null, null);
 
                 lblInsertLettersAsc.Enabled = false;
@@ -194,15 +194,15 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
         {
             this.grpInsertLetters = new System.Windows.Forms.GroupBox();
             this.lblWarning = new System.Windows.Forms.Label();
-            this.txtInsertLettersTo = new Zenretro.RenameMaestro.GUI.UserControls.Actions.LetterTextBox();
+            this.txtInsertLettersTo = new LetterTextBox();
             this.label23 = new System.Windows.Forms.Label();
             this.lblInsertLettersAsc = new System.Windows.Forms.Label();
-            this.txtInsertLettersFrom = new Zenretro.RenameMaestro.GUI.UserControls.Actions.LetterTextBox();
+            this.txtInsertLettersFrom = new LetterTextBox();
             this.cboInsertLettersAsc = new System.Windows.Forms.ComboBox();
             this.lblInsertLettersFrom = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
             this.cboInsertLettersArea = new System.Windows.Forms.ComboBox();
-            this.splInsertLetters = new Zenretro.RenameMaestro.GUI.UserControls.Actions.StartingPostionList();
+            this.splInsertLetters = new StartingPostionList();
             this.grpInsertLetters.SuspendLayout();
             this.SuspendLayout();
             // 

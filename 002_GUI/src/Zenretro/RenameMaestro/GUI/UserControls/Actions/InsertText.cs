@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-namespace Zenretro.RenameMaestro.GUI.UserControls.Actions{
+
     /// <summary>
     /// The group box is tagged "IT", a two-character code like the ones import reads from the start
     /// of each action.
     /// </summary>
-    public class InsertText : ActionControl {
+    public class InsertTextPanel : ActionEditorPanel {
 
         internal System.Windows.Forms.GroupBox grpInsertText;
-        internal StartingPostionList splInsertText;
+        internal StartingPositionPicker splInsertText;
         internal System.Windows.Forms.TextBox txtInsertTextFreeForm;
         internal System.Windows.Forms.Label label24;
         internal System.Windows.Forms.ComboBox cboInsertTextArea;
@@ -28,7 +28,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions{
         private void InitializeComponent(){
           this.grpInsertText = new System.Windows.Forms.GroupBox();
             this.label19 = new System.Windows.Forms.Label();
-            this.splInsertText = new StartingPostionList();
+            this.splInsertText = new StartingPositionPicker();
             this.txtInsertTextFreeForm = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
             this.cboInsertTextArea = new System.Windows.Forms.ComboBox();
@@ -65,12 +65,11 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions{
             // 
             this.splInsertText.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.splInsertText.Location = new System.Drawing.Point(16, 85);
-            this.splInsertText.MaxLength = 3;
+            this.splInsertText.DigitCount = 3;
             this.splInsertText.Name = "splInsertText";
-            this.splInsertText.SelectedText = ((System.Nullable<StartingPostionList.SelectedValue>)(StartingPostionList.SelectedValue.Start));
+            this.splInsertText.SelectedPosition = StartingPositionPicker.StartingPosition.Start;
 
             this.splInsertText.Size = new System.Drawing.Size(144, 40);
-            this.splInsertText.StartingPosition = 1;
             this.splInsertText.TabIndex = 2;
             this.splInsertText.StartingPostionList_Changed += new System.EventHandler(this.splInsertText_StartingPostionList_Changed);
             // 
@@ -124,9 +123,28 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions{
         }
         #endregion
 
-        public InsertText(): base(){
+        public InsertTextPanel() {
             // Required for Windows Form Designer support
             InitializeComponent();
+        }
+
+        internal override bool CanShowPreview => cboInsertTextArea.SelectedIndex >= 0;
+
+        internal override void Reset() {
+            cboInsertTextArea.SelectedIndex = 0;
+            splInsertText.SelectedPosition = StartingPositionPicker.StartingPosition.End;
+            splInsertText.StartingPositionClear();
+            txtInsertTextFreeForm.Text = "";
+        }
+
+        /// <summary>
+        /// The text ("Text*") to insert at the chosen place; null while there is no text or the
+        /// position is incomplete.
+        /// </summary>
+        internal override string GetAction() {
+            if (txtInsertTextFreeForm.Text.Length == 0 || !StartingPositionIsValid(splInsertText))
+                return null;
+            return "IT&%:$" + BuildAreaText(cboInsertTextArea) + BuildStartingCode(splInsertText) + "Text*" + txtInsertTextFreeForm.Text + "&%:$";
         }
 
         /// <summary>
@@ -143,7 +161,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions{
 
         private void txtInsertTextFreeForm_KeyPress(object sender, KeyPressEventArgs e) {
             // The stricter filter rejects '*', '?' and ':' too, unlike StupidCharacter_KeyPress.
-            ActionControl.ReallyStupidCharacter_KeyPress(sender, e);
+            ReallyStupidCharacter_KeyPress(sender, e);
         }
 
         /// <summary>
@@ -157,4 +175,4 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions{
             this.ShowPreview(sender, e);  // updates the preview
         }
     }
-}
+

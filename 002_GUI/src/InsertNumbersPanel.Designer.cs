@@ -288,7 +288,7 @@ public class InsertNumbersPanel : ActionEditorPanel
         this.cboInsertNumbersArea.SelectedIndex = 0;
         this.splInsertNumbers.SelectedPosition = StartingPositionPicker.StartingPosition.End;
         this.splInsertNumbers.StartingPositionClear();
-        this.numInsertNumbersFrom.Text = GlobalMembers.caption_UserControlInsertNumbers_lblInsertNumbersFrom;
+        this.numInsertNumbersFrom.Text = "1";
         this.numInsertNumbersIncr.Value = 0;
         this.chkInsertNumbersDigits.Checked = false;
         this.cboInsertNumbersDigits.SelectedIndex = 0;
@@ -302,7 +302,7 @@ public class InsertNumbersPanel : ActionEditorPanel
         else
         {
             this.numInsertNumbersFrom.Text = "1";
-            this.numInsertNumbersTo.Text = GlobalMembers.caption_UserControlInsertNumbers_lblInsertNumbersTo;
+            this.numInsertNumbersTo.Text = "";
         }
     }
     #endregion

@@ -243,6 +243,19 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
     {
         if (ReferenceEquals(Separator, null))
             Separator = "_";
+        // The first start has no saved window yet: it opens at the designer's splitter places,
+        // and the file dialogs start in the user's documents.
+        if (Padding == 0)
+        {
+            Padding = 900;
+            Spacing = 620;
+            MaxRetries = 335;
+            Width = 200;
+        }
+        if (Suffix == null)
+            Suffix = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        if (Prefix == null)
+            Prefix = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         // Registers ten notices, all with the Asterisk (information) icon, in this order. The
         // title and text of each pair come from the same StringTable index, so adding or removing
         // one means touching both names.

@@ -9,6 +9,9 @@ public class StartingPositionPicker : UserControl
     public StartingPositionPicker()
     {
         InitializeComponent();
+        // The height stays at 40 (HandleResize), so a layout that docks the picker must not
+        // stretch it, or the two keep resizing each other.
+        this.MaximumSize = new Size(0, 40);
     }
 
 

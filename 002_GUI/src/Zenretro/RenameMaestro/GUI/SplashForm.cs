@@ -535,15 +535,14 @@ namespace Zenretro.RenameMaestro.GUI
 		}
 
 		/// <summary>
-		/// Owner must be a MainForm, or the casts throw. Each lstActions entry is selected in turn
-		/// and btnPrevious_Click is run for it. DoEvents keeps the splash painting between steps.
+		/// Owner must be the main window, which has built its controls already, or the casts throw.
+		/// Each lstActions entry is selected in turn and btnPrevious_Click is run for it. DoEvents
+		/// keeps the splash painting between steps.
 		/// </summary>
 		private void MainFormPrimer()
 		{
 			this.lblVersion.Visible = false;
 			this.lblLoading.Visible = true;
-
-			((RenameWizardForm)this.Owner).InitializeComponent();
 
 			for (int cx = 0; cx < ((RenameWizardForm)this.Owner).lstActions.Items.Count; cx++)
 			{

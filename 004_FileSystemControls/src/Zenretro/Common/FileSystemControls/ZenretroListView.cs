@@ -739,9 +739,23 @@ namespace Zenretro.Common.FileSystemControls
         {
             for (int i = 0; i < ListView.Columns.Count; i++)
             {
-                // A width of -2 tells Windows Forms to size the column to fit the header and
-                // contents.
-                ListView.Columns[i].Width = -2;
+                if (!ListView.VirtualMode)
+                {
+                    // A width of -2 tells Windows Forms to size the column to fit the header and
+                    // contents.
+                    ListView.Columns[i].Width = -2;
+                    continue;
+                }
+                // A virtual list cannot size itself on every platform (Mono enumerates the items,
+                // which a virtual list refuses), so the header and the first rows are measured.
+                int width = TextRenderer.MeasureText(ListView.Columns[i].Text, ListView.Font).Width;
+                for (int row = 0; row < ListView.VirtualListSize && row < 200; row++)
+                {
+                    ListViewItem item = ListView.Items[row];
+                    if (i < item.SubItems.Count)
+                        width = Math.Max(width, TextRenderer.MeasureText(item.SubItems[i].Text, ListView.Font).Width + (i == 0 ? 20 : 0));
+                }
+                ListView.Columns[i].Width = width + 12;
             }
         }
 

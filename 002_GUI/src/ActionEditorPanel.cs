@@ -156,12 +156,13 @@ public class ActionEditorPanel : UserControl
 
     protected static string BuildAreaText(ComboBox areaComboName)
     {
-        // SelectedItem must not be null. An unknown item gives an empty code.
-        switch (areaComboName.SelectedItem.ToString())
+        // The items stand in the order names, extensions, both (as FindAreaSection reads them
+        // back). No selection gives an empty code.
+        switch (areaComboName.SelectedIndex)
         {
-            case StringTable.FilenameArea: return StringTable.Filename_code;
-            case StringTable.ExtensionArea: return StringTable.Extension_code;
-            case StringTable.AllArea: return StringTable.All_code;
+            case 0: return StringTable.Filename_code;
+            case 1: return StringTable.Extension_code;
+            case 2: return StringTable.All_code;
             default: return "";
         }
     }
@@ -202,7 +203,7 @@ public class ActionEditorPanel : UserControl
     {
         string FinalCode = BuildStartingCode(areaComboName);
         if (string.IsNullOrEmpty(FinalCode)) return false;  //  Check for duds
-        if ((FinalCode == StringTable.NoStartingPosition) || (FinalCode == StringTable.BeginningLetter)) return true;  //  not valid checks, because we don't need them, and to determine TryParse on them only causes confusion
+        if ((FinalCode == StringTable.NoStartingPosition) || (FinalCode == StringTable.BeginningLetter) || (FinalCode == StringTable.EndLetter)) return true;  //  not valid checks, because we don't need them, and to determine TryParse on them only causes confusion
         int results;
         // Assumes PlusLetter and MinusLetter are five characters long, so the number starts at
         // index 5 and runs up to EndOfString.

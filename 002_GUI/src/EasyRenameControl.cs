@@ -102,7 +102,7 @@ public partial class EasyRenameControl : ActionEditorPanel
     }
 
     /// <summary>
-    /// Builds the action XML only when the range is usable; returns null and shows the red "!" when
+    /// Builds the rule (the whole name, from its start) only when the range is usable; returns null and shows the red "!" when
     /// a TO value is given without a FROM value. A FROM with no TO is accepted.
     /// </summary>
     internal override string GetAction()
@@ -120,15 +120,15 @@ public partial class EasyRenameControl : ActionEditorPanel
             StringBuilder builder = new StringBuilder();
 
 
-            builder.Append("<Behavior Name=\"EasyRename\" Control=\"1\">");
-            builder.Append("<Components>");
-            builder.Append("<Component Name=\"Replacer\">");
+            builder.Append(StringTable.ᣤᙂ + StringTable.EndOfString);
+            builder.Append(StringTable.Filename_code);
+            builder.Append(StringTable.BeginningLetter);
             // A null NumericValue concatenates as an empty string, so an empty TO box yields an
-            // empty property element rather than an error.
-            builder.Append(StringTable.FromPropertyOpen + numEasyRenameFrom.NumericValue + "</Property>");
-            builder.Append(StringTable.ToPropertyOpen + numEasyRenameTo.NumericValue + "</Property>");
+            // empty section rather than an error.
+            builder.Append(StringTable.FromPropertyOpen + numEasyRenameFrom.NumericValue + StringTable.EndOfString);
+            builder.Append(StringTable.ToPropertyOpen + numEasyRenameTo.NumericValue + StringTable.EndOfString);
             builder.Append(StringTable.UseCurrentPropertyOpen + ((chkEasyRenameCurrent.Checked) ? "-1" : "0") + StringTable.UseCurrentPropertyClose);
-            // The free-form text goes into the XML unescaped; the text-changed handler and key
+            // The free-form text goes into the rule as typed; the text-changed handler and key
             // filter are the only screening it gets.
             builder.Append(StringTable.FreeFormPropertyOpen + txtEasyRenameFreeForm.Text + StringTable.FreeFormPropertyClose);
 

@@ -158,13 +158,13 @@ public class InsertDatesControl : ActionEditorPanel
         stringBuilder.Append(StringTable.Action_InsertDates);
         stringBuilder.Append(BuildAreaText(cboInsertDatesArea));
         stringBuilder.Append(text);
-        stringBuilder.Append(string.Concat(string.Concat(string.Concat(string.Concat(StringTable.InsertDatesFromDate, datInsertDatesFromDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture)), " "), datInsertDatesFromTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture)), ";"));
-        stringBuilder.Append(string.Concat(StringTable.InsertDatesFormat, cboInsertDatesFormat.Text + ";"));
+        stringBuilder.Append(string.Concat(string.Concat(string.Concat(string.Concat(StringTable.InsertDatesFromDate, datInsertDatesFromDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture)), " "), datInsertDatesFromTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture)), StringTable.EndOfString));
+        stringBuilder.Append(string.Concat(StringTable.InsertDatesFormat, cboInsertDatesFormat.Text + StringTable.EndOfString));
         if (chkInsertDatesIncrement.Checked)
         {
-            stringBuilder.Append(string.Concat(string.Concat(StringTable.InsertDatesIncr, numInsertDatesIncr.Value), ";"));
-            stringBuilder.Append(string.Concat(StringTable.UpDown, cboInsertDatesIncrement.SelectedIndex + ";"));
-            stringBuilder.Append(string.Concat(string.Concat(string.Concat(string.Concat(StringTable.InsertDatesToDate, datInsertDatesToDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture)), " "), datInsertDatesToTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture)), ";"));
+            stringBuilder.Append(string.Concat(string.Concat(StringTable.InsertDatesIncr, numInsertDatesIncr.Value), StringTable.EndOfString));
+            stringBuilder.Append(string.Concat(StringTable.UpDown, cboInsertDatesIncrement.SelectedIndex + StringTable.EndOfString));
+            stringBuilder.Append(string.Concat(string.Concat(string.Concat(string.Concat(StringTable.InsertDatesToDate, datInsertDatesToDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture)), " "), datInsertDatesToTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture)), StringTable.EndOfString));
         }
         return stringBuilder.ToString();
     }

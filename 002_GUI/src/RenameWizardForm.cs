@@ -90,8 +90,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
 
     /// <summary>
     /// Loads the settings and the logic, builds the window, shows the start-up splash (which primes
-    /// every step panel), adds the paths given on the command line and watches for paths handed
-    /// over by a later start.
+    /// every step panel) and adds the paths given on the command line.
     /// </summary>
     internal RenameWizardForm(string[] args)
     {
@@ -120,7 +119,6 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         {
             AddFiles(args);
         }
-        StartArgumentWatcher();
     }
 
     internal static Zenretro.Common.FileSystemLogic.Main NewMainLogic
@@ -147,6 +145,8 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         RenameWizardForm_ResizeEnd(null, null);
         silentMode = false;
         WindowState = FormWindowState.Normal;
+        // The saved place is kept: the window is not centred again when it is shown.
+        StartPosition = FormStartPosition.Manual;
         Left = config.Height;
         Top = config.Margin;
         Width = config.Padding;
@@ -167,6 +167,8 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         // PageSize is raised on every load and saved at once, so it counts starts of the form.
         ++config.PageSize;
         Zenretro.Common.Controls.ZenretroConfigUtility.SaveConfig(config);
+        // Paths handed over by a later start are added from now on, when the window can take them.
+        StartArgumentWatcher();
     }
 
     private void lstActions_SelectedIndexChanged(object sender, EventArgs e)
@@ -242,6 +244,10 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
     private void RenameWizardForm_FormClosing(object sender, FormClosingEventArgs e)
     {
         fslMain.Files.Closing = true;
+        if (argumentWatcher != null)
+        {
+            argumentWatcher.EnableRaisingEvents = false;
+        }
         config.MaxRetries = split1.SplitterDistance;
         config.Width = split2.SplitterDistance;
         // Bounds are saved only in the normal state, so a maximised close keeps the last normal
@@ -1646,7 +1652,11 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
                 }
             }
             // This method runs on a worker thread, so adding files, which touches the list views,
-            // has to be marshalled to the UI thread.
+            // has to be marshalled to the UI thread, unless the window has closed meanwhile.
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
             base.Invoke(new MethodInvoker(() => AddFiles(pendingNames.ToArray())));
             Cursor = Cursors.Default;
         }

@@ -48,19 +48,19 @@ public partial class TruncateTextControl : ActionEditorPanel
         }
 
         StringBuilder sbCommand = new StringBuilder();
-        sbCommand.Append("-TruncateText");
+        sbCommand.Append("TT&%:$");
         sbCommand.Append(ActionEditorPanel.BuildAreaText(cboDeleteTextArea));
         sbCommand.Append(strStartingCode);
 
         if (chkDeleteTextAll.Checked)
         {
-            sbCommand.Append(" /All");
+            sbCommand.Append("Wh*1000&%:$");
         }
         else
         {
             // The count is appended as typed. The box accepts only non-negative whole numbers of
             // up to three digits, so values run from 1 to 999 here.
-            sbCommand.Append(" /Length " + txtDeleteTextAll.Text + "\"");
+            sbCommand.Append("Wh*" + txtDeleteTextAll.Text + "&%:$");
         }
         return sbCommand.ToString();
     }

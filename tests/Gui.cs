@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Zenretro.Common.Controls;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs a test on a UI thread against the main window, as a user would drive it: dialogs that
+    /// the window opens are answered by a timer, with Answer.
+    /// </summary>
+    public static class Gui
+    {
+        /// <summary>How the next question (Yes/No) is answered; other messages get OK.</summary>
+        public static DialogResult Answer = DialogResult.Yes;
+
+        /// <summary>When set, answers the folder question by clicking the button with this number (0 cancels).</summary>
+        public static int FolderAnswer = 1;
+
+        /// <summary>When set, also ticks "always" in the folder question.</summary>
+        public static bool FolderAlways;
+
+        /// <summary>Every message the window showed, by caption.</summary>
+        public static readonly List<string> Shown = new List<string>();
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                Answer = DialogResult.Yes;
+                FolderAnswer = 1;
+                FolderAlways = false;
+                Shown.Clear();
+                System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+                answerer.Tick += (s, e) => AnswerDialogs();
+                answerer.Start();
+                try { body(); }
+                catch (Exception e) { failure = e; }
+                finally
+                {
+                    answerer.Stop();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException("the window did not finish");
+            if (failure != null)
+                throw new Exception("failed on the UI thread", failure);
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form is InfoMessageForm message && form.Visible)
+                {
+                    Shown.Add(form.Text);
+                    form.DialogResult = form.AcceptButton is Button ok && ok.DialogResult == DialogResult.OK ? DialogResult.OK : Answer;
+                }
+                else if (form is Zenretro.RenameMaestro.GUI.RecursiveFolderForm folder && form.Visible)
+                {
+                    Shown.Add(form.Name);
+                    folder.chkAlwaysAnswer.Checked = FolderAlways;
+                    folder.Tag = FolderAnswer;
+                    folder.Close();
+                }
+            }
+        }
+
+        /// <summary>Lets the window handle what is waiting, for about the given time.</summary>
+        public static void Pump(int milliseconds = 300)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < until);
+        }
+
+        /// <summary>Opens the main window with these paths, as the command line does.</summary>
+        internal static RenameWizardForm Start(params string[] paths)
+        {
+            // Mono's file dialogs record the machine's drives in a static table and refuse to record
+            // one twice, so a second window in one process needs the table emptied first.
+            (typeof(Form).Assembly.GetType("System.Windows.Forms.MWFVFS")
+                ?.GetField("MyComputerDevicesPrefix", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                ?.GetValue(null) as System.Collections.IDictionary)?.Clear();
+            RenameWizardForm form = new RenameWizardForm(paths);
+            form.Show();
+            Pump(500);
+            return form;
+        }
+
+        /// <summary>Opens the main window with the folder's entries.</summary>
+        internal static RenameWizardForm Start(TempFolder folder) =>
+            Start(Directory.GetFileSystemEntries(folder.Path).OrderBy(p => p, StringComparer.Ordinal).ToArray());
+
+        /// <summary>Picks the action at this place in the action list (ER, CC, CT, ID, IN, IF, IL, IT, TT, RT).</summary>
+        internal static void Pick(this RenameWizardForm form, int index)
+        {
+            form.lstActions.SelectedIndex = index;
+            Pump();
+        }
+
+        internal static void Press(this Button button)
+        {
+            button.PerformClick();
+            Pump();
+        }
+
+        internal static string[] Names(this Zenretro.Common.FileSystemControls.ZenretroListView view) =>
+            view.VirtualListFiles.Select(f => f.Name).ToArray();
+    }
+}

@@ -25,6 +25,9 @@ namespace Tests
         /// <summary>When set, also ticks "always" in the folder question.</summary>
         public static bool FolderAlways;
 
+        /// <summary>What to type into a file dialog's name box (quoted names for several).</summary>
+        public static string FileDialogAnswer;
+
         /// <summary>Every message the window showed, by caption.</summary>
         public static readonly List<string> Shown = new List<string>();
 
@@ -37,6 +40,7 @@ namespace Tests
                 FolderAnswer = 1;
                 FolderAlways = false;
                 Shown.Clear();
+                FileDialogAnswer = null;
                 System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
                 answerer.Tick += (s, e) => AnswerDialogs();
                 answerer.Start();
@@ -66,6 +70,20 @@ namespace Tests
                     Shown.Add(form.Text);
                     form.DialogResult = form.AcceptButton is Button ok && ok.DialogResult == DialogResult.OK ? DialogResult.OK : Answer;
                 }
+                else if (form.GetType().Name == "DialogForm" && form.Visible)
+                {
+                    // Mono's file and folder dialogs: type the answer and press the OK button.
+                    object dialog = Application.OpenForms.OfType<RenameWizardForm>()
+                        .SelectMany(main => new CommonDialog[] { main.openFileDialog, FolderDialog(main) })
+                        .FirstOrDefault(d => Field(d, typeof(CommonDialog), "form") == form);
+                    if (dialog is FileDialog files)
+                    {
+                        ((ComboBox)Field(files, typeof(FileDialog), "fileNameComboBox")).Text = FileDialogAnswer;
+                        ((Button)Field(files, typeof(FileDialog), "openSaveButton")).PerformClick();
+                    }
+                    else if (dialog is FolderBrowserDialog)
+                        ((Button)Field(dialog, typeof(FolderBrowserDialog), "okButton")).PerformClick();
+                }
                 else if (form is Zenretro.RenameMaestro.GUI.RecursiveFolderForm folder && form.Visible)
                 {
                     Shown.Add(form.Name);
@@ -74,6 +92,21 @@ namespace Tests
                     folder.Close();
                 }
             }
+        }
+
+        private static object Field(object owner, Type type, string name) =>
+            type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+
+        internal static FolderBrowserDialog FolderDialog(RenameWizardForm form) =>
+            (FolderBrowserDialog)Field(form, typeof(RenameWizardForm), "folderBrowserDialog");
+
+        /// <summary>Calls one of the list view's own handlers, as a key press, click or drop would.</summary>
+        internal static void Raise(this Zenretro.Common.FileSystemControls.ZenretroListView view, string handler, EventArgs args)
+        {
+            typeof(Zenretro.Common.FileSystemControls.ZenretroListView)
+                .GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(view, new object[] { view.ListView, args });
+            Pump();
         }
 
         /// <summary>Lets the window handle what is waiting, for about the given time.</summary>

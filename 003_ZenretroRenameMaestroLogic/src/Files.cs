@@ -139,28 +139,32 @@ namespace Zenretro.Common.FileSystemLogic
     /// </summary>
     public void MoveRange(List<int> fileIndexes, int toPosition)
     {
-      originalFiles = MoveRange(originalFiles, fileIndexes, toPosition);
-      currentFiles = MoveRange(currentFiles, fileIndexes, toPosition);
+      MoveRange(originalFiles, fileIndexes, toPosition);
+      MoveRange(currentFiles, fileIndexes, toPosition);
     }
 
-    private static FileInformationCollection MoveRange(FileInformationCollection files, List<int> fileIndexes, int toPosition)
+    /// <summary>
+    /// Reorders the list in place, since the list views show these same lists.
+    /// </summary>
+    private static void MoveRange(FileInformationCollection files, List<int> fileIndexes, int toPosition)
     {
-      List<int> sorted = new List<int>(fileIndexes);
-      sorted.Sort();
-      FileInformationCollection moved = new FileInformationCollection();
-      FileInformationCollection rest = new FileInformationCollection();
+      List<FileInformation> moved = new List<FileInformation>();
+      List<FileInformation> rest = new List<FileInformation>();
       int insertAt = 0;
       for (int i = 0; i < files.Count; i++)
       {
-        if (sorted.BinarySearch(i) >= 0)
+        if (fileIndexes.Contains(i))
           moved.Add(files[i]);
         else
+        {
           rest.Add(files[i]);
-        if (i < toPosition && sorted.BinarySearch(i) < 0)
-          insertAt++;
+          if (i < toPosition)
+            insertAt++;
+        }
       }
-      rest.InsertRange(Math.Min(insertAt, rest.Count), moved);
-      return rest;
+      rest.InsertRange(insertAt, moved);
+      files.Clear();
+      files.AddRange(rest);
     }
 
     /// <summary>

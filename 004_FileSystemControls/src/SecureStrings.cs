@@ -17,8 +17,8 @@ internal static class SecureStrings
     internal static readonly string Setting14 = "#,###,##0";
     internal static readonly string Setting16 = Setting15;
     internal static readonly string Setting17 = Setting15;
-    internal static readonly string Setting18 = nameof(Setting18);
-    internal static readonly string Setting19 = nameof(Setting19);
+    internal static readonly string Setting18 = "explorer";
+    internal static readonly string Setting19 = Setting18;
     internal static readonly string Setting20 = Setting41;
     internal static readonly string Setting21 = Setting37;
     internal static readonly string Setting22 = Setting43;

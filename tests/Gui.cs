@@ -41,6 +41,9 @@ namespace Tests
                 FolderAlways = false;
                 Shown.Clear();
                 FileDialogAnswer = null;
+                // Each test starts from a first start's settings.
+                foreach (string settings in Directory.GetFiles(Zenretro.Common.FileSystemLogic.Main.UserAppDataFolderPath, "*.config"))
+                    File.Delete(settings);
                 System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
                 answerer.Tick += (s, e) => AnswerDialogs();
                 answerer.Start();

@@ -41,6 +41,7 @@ namespace Tests
                 FolderAlways = false;
                 Shown.Clear();
                 FileDialogAnswer = null;
+                pending = null;
                 // Each test starts from a first start's settings.
                 foreach (string settings in Directory.GetFiles(Zenretro.Common.FileSystemLogic.Main.UserAppDataFolderPath, "*.config"))
                     File.Delete(settings);
@@ -68,6 +69,11 @@ namespace Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (pending != null && form.Visible && form.Modal && pending(form))
+                {
+                    pending = null;
+                    continue;
+                }
                 if (form is InfoMessageForm message && form.Visible)
                 {
                     Shown.Add(form.Text);
@@ -77,7 +83,7 @@ namespace Tests
                 {
                     // Mono's file and folder dialogs: type the answer and press the OK button.
                     object dialog = Application.OpenForms.OfType<RenameWizardForm>()
-                        .SelectMany(main => new CommonDialog[] { main.openFileDialog, FolderDialog(main) })
+                        .SelectMany(main => new CommonDialog[] { main.openFileDialog, main.saveFileDialog, FolderDialog(main) })
                         .FirstOrDefault(d => Field(d, typeof(CommonDialog), "form") == form);
                     if (dialog is FileDialog files)
                     {
@@ -99,6 +105,21 @@ namespace Tests
 
         private static object Field(object owner, Type type, string name) =>
             type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>A control of a dialog that the dialog keeps to itself.</summary>
+        internal static T Part<T>(this Form dialog, string name) => (T)Field(dialog, dialog.GetType(), name);
+
+        /// <summary>Runs once on the next dialog of this type that shows, then lets it close.</summary>
+        internal static void When<T>(Action<T> act) where T : Form => pending = form =>
+        {
+            if (!(form is T typed))
+                return false;
+            // Posted, so that dialogs it opens in turn are answered by the next ticks.
+            typed.BeginInvoke((Action)(() => act(typed)));
+            return true;
+        };
+
+        private static Func<Form, bool> pending;
 
         internal static FolderBrowserDialog FolderDialog(RenameWizardForm form) =>
             (FolderBrowserDialog)Field(form, typeof(RenameWizardForm), "folderBrowserDialog");

@@ -44,8 +44,8 @@ namespace Zenretro.RenameMaestro.GUI
                 mutex = Mutex.OpenExisting(mutexName);
                 if (args.Length > 0)
                 {
-                    // Paths are appended one per line to watcher.config, which the running copy
-                    // reads. There are up to three attempts, 100 ms apart, because the file may be
+                    // Paths are appended one per line to watcher.config in the user's application
+                    // data folder, which the running copy watches. There are up to three attempts, 100 ms apart, because the file may be
                     // locked by the other process.
                     int tries = 0;
                     Thread.Sleep(1000);
@@ -53,7 +53,7 @@ namespace Zenretro.RenameMaestro.GUI
                     {
                         try
                         {
-                            File.AppendAllText(Path.Combine(Application.StartupPath, "watcher.config"), String.Join("\n", args) + "\n");
+                            File.AppendAllText(Path.Combine(Zenretro.Common.FileSystemLogic.Main.UserAppDataFolderPath, RenameWizardForm.argumentFileCache), String.Join("\n", args) + "\n");
                             break;
                         }
                         catch (Exception)

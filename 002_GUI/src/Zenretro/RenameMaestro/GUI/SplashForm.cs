@@ -602,7 +602,7 @@ namespace Zenretro.RenameMaestro.GUI
 				// The key is derived again from the trimmed name and seat count and compared with
 				// the trimmed typed key. This is the same test Register_TextChanged uses to enable
 				// OK.
-				if (security.Encrypt(txtLicensee.Text.Trim(), "SECURITY_KEY_PLACEHOLDER", (int)this.numLicences.Number) == txtPassword.Text.Trim())
+				if (this.KeyVerifies())
 				{
 					try
 					{
@@ -645,13 +645,30 @@ namespace Zenretro.RenameMaestro.GUI
 			this.Hide();
 		}
 
+		/// <summary>
+		/// The typed key verifies only when it is the one the licence check derives from the name
+		/// and seat count with the program's licence salt; a salt the cipher cannot use verifies
+		/// no key.
+		/// </summary>
+		private bool KeyVerifies()
+		{
+			try
+			{
+				return security.Encrypt(txtLicensee.Text.Trim(), RenameWizardForm.rmLicenceSalt, (int)this.numLicences.Number) == txtPassword.Text.Trim();
+			}
+			catch (System.Security.Cryptography.CryptographicException)
+			{
+				return false;
+			}
+		}
+
 		private void Register_TextChanged(object sender, System.EventArgs e)
 		{
 			// A null count, from an empty or unparsable box, keeps OK disabled without calling
 			// Encrypt.
 			if (this.numLicences.Number != null)
 			{
-				if (security.Encrypt(txtLicensee.Text.Trim(), "SECURITY_KEY_PLACEHOLDER", (int)this.numLicences.Number) == txtPassword.Text.Trim())
+				if (this.KeyVerifies())
 				{
 					this.btnOK.Enabled = true;
                     this.btnOK.Focus();

@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Options dialog: what it saves, and what the next start does with it.
+    /// </summary>
+    public class SettingsTests
+    {
+        [Fact]
+        public void SettingsAreSavedAndAppliedAtTheNextStart()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                Directory.CreateDirectory(Path.Combine(folder.Path, "tree", "skipdir"));
+                File.WriteAllText(Path.Combine(folder.Path, "tree", "skip.txt"), "");
+                File.WriteAllText(Path.Combine(folder.Path, "tree", "keep.txt"), "");
+                Gui.Run(() =>
+                {
+                    RenameWizardForm first = Gui.Start();
+                    Gui.When<SettingsForm>(settings =>
+                    {
+                        settings.Part<CheckBox>("chkTopMost").Checked = true;
+                        TextBox word = settings.Part<TextBox>("txtIgnoreWord");
+                        word.Text = "skip.txt";
+                        settings.btnAddIgnore.PerformClick();
+                        word.Text = "skipdir\\";
+                        settings.btnAddIgnore.PerformClick();
+                        settings.Part<TextBox>("txtSeparator").Text = "-";
+                        settings.Part<Button>("btnSave").PerformClick();
+                    });
+                    first.btnOptions.Press();
+                    first.Close();
+
+                    RenameWizardForm second = Gui.Start();
+                    Assert.True(second.TopMost);
+                    Assert.Equal("-", second.config.Separator);
+                    second.config.Suffix = Path.Combine(folder.Path, "tree");
+                    Gui.FolderAnswer = 4;
+                    second.btnAddFolders.Press();
+                    Assert.Equal(new[] { "keep.txt", "tree" }, second.vwOriginal.Names().OrderBy(n => n));
+                    second.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void ExportedStepsAreImportedBackWithTheirPreview()
+        {
+            using (TempFolder folder = new TempFolder("a.txt"))
+                Gui.Run(() =>
+                {
+                    RenameWizardForm form = Gui.Start(folder);
+                    form.Pick(7);
+                    form.actInsertText.txtInsertTextFreeForm.Text = "_x";
+                    Gui.Pump();
+                    form.btnNext.Press();
+                    form.Pick(1);
+                    form.actChangeCase.cboChangeCaseOptions.SelectedIndex = 0;
+                    Gui.Pump();
+                    form.btnNext.Press();
+
+                    form.config.Prefix = folder.Path;
+                    Gui.FileDialogAnswer = "steps";
+                    Gui.When<SettingsForm>(settings => settings.btnExportActions.PerformClick());
+                    form.btnOptions.Press();
+                    Assert.True(File.Exists(folder.Of("steps.rma")));
+
+                    form.btnReturnHome.Press();
+                    Assert.Equal(new[] { "a.txt" }, form.vwPreview.Names());
+
+                    Gui.FileDialogAnswer = "steps.rma";
+                    Gui.When<SettingsForm>(settings => settings.btnImportActions.PerformClick());
+                    form.btnOptions.Press();
+                    Assert.Equal(2, form.wizardSteps.Count);
+                    Assert.Equal(new[] { "A_X.txt" }, form.vwPreview.Names());
+                    form.Close();
+                });
+        }
+
+        [Fact]
+        public void ATipShowsOnceAgainAfterTheResetAndTheFolderAnswerIsForgotten()
+        {
+            using (TempFolder folder = new TempFolder("a.txt"))
+                Gui.Run(() =>
+                {
+                    RenameWizardForm form = Gui.Start(folder);
+                    Action keepAStep = () =>
+                    {
+                        form.Pick(7);
+                        form.actInsertText.txtInsertTextFreeForm.Text = "_x";
+                        Gui.Pump();
+                        form.btnNext.Press();
+                    };
+                    keepAStep();
+                    keepAStep();
+                    Assert.Equal(1, Gui.Shown.Count(caption => caption == StringTable.kr));
+
+                    form.config.DisplayOrder = 2;
+                    Gui.When<SettingsForm>(settings =>
+                    {
+                        settings.btnResetTopTips.PerformClick();
+                        settings.btnRecursiveFolder.PerformClick();
+                        settings.Close();
+                    });
+                    form.btnOptions.Press();
+                    keepAStep();
+                    Assert.Equal(2, Gui.Shown.Count(caption => caption == StringTable.kr));
+                    Assert.Equal(0, Zenretro.Common.Controls.ZenretroConfigUtility.LoadConfig<MessageSettings>().DisplayOrder);
+                    form.Close();
+                });
+        }
+    }
+}

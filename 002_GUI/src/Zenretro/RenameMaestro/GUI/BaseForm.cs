@@ -41,10 +41,23 @@ namespace Zenretro.RenameMaestro.GUI {
 
         protected void ShowHelp() {
             // A missing help file, or no program to open .chm files, is silently ignored.
+            OpenWithSystem(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "RenameMaestroHelp.chm"));
+        }
+
+        /// <summary>
+        /// Opens a file or web address with the system's handler. Where the shell cannot (Mono opens
+        /// no documents itself), the desktop's handler, xdg-open, is given it. Failures are ignored.
+        /// </summary>
+        protected static void OpenWithSystem(string target) {
             try {
-                System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "RenameMaestroHelp.chm"));
+                System.Diagnostics.Process.Start(target);
             }
-            catch{}
+            catch {
+                try {
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+                }
+                catch {}
+            }
         }
     }
 }

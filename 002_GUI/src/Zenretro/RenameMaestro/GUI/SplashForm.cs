@@ -697,7 +697,7 @@ namespace Zenretro.RenameMaestro.GUI
                 // dialog.
                 ThreadStart ts = delegate
                 {
-                    Process.Start("http://www.product-site.example");
+                    OpenWithSystem("http://www.product-site.example");
                 };
 
                 new Thread(ts).Start();
@@ -709,8 +709,7 @@ namespace Zenretro.RenameMaestro.GUI
 
 		private void lblPlea2_Click(object sender, EventArgs e)
 		{
-			try {Process.Start("http://www.product-site.example");}
-			catch (Exception) {}
+			OpenWithSystem("http://www.product-site.example");
 		}
 	}
 

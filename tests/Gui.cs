@@ -169,6 +169,24 @@ namespace Tests
             Pump();
         }
 
+        /// <summary>Keeps a step that inserts this text at the end of each name.</summary>
+        internal static void KeepInsertText(this RenameWizardForm form, string text)
+        {
+            form.Pick(7);
+            form.actInsertText.txtInsertTextFreeForm.Text = text;
+            Pump();
+            form.btnNext.Press();
+        }
+
+        /// <summary>Keeps a step that changes the names to upper case.</summary>
+        internal static void KeepUpperCase(this RenameWizardForm form)
+        {
+            form.Pick(1);
+            form.actChangeCase.cboChangeCaseOptions.SelectedIndex = 0;
+            Pump();
+            form.btnNext.Press();
+        }
+
         internal static void Press(this Button button)
         {
             button.PerformClick();

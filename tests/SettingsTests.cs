@@ -55,14 +55,8 @@ namespace Tests
                 Gui.Run(() =>
                 {
                     RenameWizardForm form = Gui.Start(folder);
-                    form.Pick(7);
-                    form.actInsertText.txtInsertTextFreeForm.Text = "_x";
-                    Gui.Pump();
-                    form.btnNext.Press();
-                    form.Pick(1);
-                    form.actChangeCase.cboChangeCaseOptions.SelectedIndex = 0;
-                    Gui.Pump();
-                    form.btnNext.Press();
+                    form.KeepInsertText("_x");
+                    form.KeepUpperCase();
 
                     form.config.Prefix = folder.Path;
                     Gui.FileDialogAnswer = "steps";
@@ -89,15 +83,8 @@ namespace Tests
                 Gui.Run(() =>
                 {
                     RenameWizardForm form = Gui.Start(folder);
-                    Action keepAStep = () =>
-                    {
-                        form.Pick(7);
-                        form.actInsertText.txtInsertTextFreeForm.Text = "_x";
-                        Gui.Pump();
-                        form.btnNext.Press();
-                    };
-                    keepAStep();
-                    keepAStep();
+                    form.KeepInsertText("_x");
+                    form.KeepInsertText("_x");
                     Assert.Equal(1, Gui.Shown.Count(caption => caption == StringTable.kr));
 
                     form.config.DisplayOrder = 2;
@@ -108,7 +95,7 @@ namespace Tests
                         settings.Close();
                     });
                     form.btnOptions.Press();
-                    keepAStep();
+                    form.KeepInsertText("_x");
                     Assert.Equal(2, Gui.Shown.Count(caption => caption == StringTable.kr));
                     Assert.Equal(0, Zenretro.Common.Controls.ZenretroConfigUtility.LoadConfig<MessageSettings>().DisplayOrder);
                     form.Close();

@@ -17,14 +17,8 @@ namespace Tests
         private static RenameWizardForm TwoSteps(TempFolder folder)
         {
             RenameWizardForm form = Gui.Start(folder);
-            form.Pick(7);
-            form.actInsertText.txtInsertTextFreeForm.Text = "_x";
-            Gui.Pump();
-            form.btnNext.Press();
-            form.Pick(1);
-            form.actChangeCase.cboChangeCaseOptions.SelectedIndex = 0;
-            Gui.Pump();
-            form.btnNext.Press();
+            form.KeepInsertText("_x");
+            form.KeepUpperCase();
             return form;
         }
 
@@ -113,10 +107,7 @@ namespace Tests
                 Gui.Run(() =>
                 {
                     RenameWizardForm form = Gui.Start(folder);
-                    form.Pick(7);
-                    form.actInsertText.txtInsertTextFreeForm.Text = "_x";
-                    Gui.Pump();
-                    form.btnNext.Press();
+                    form.KeepInsertText("_x");
                     File.Delete(folder.Of("a.txt"));
                     form.btnFinish.Press();
                     Assert.Equal(new[] { "b_x.txt" }, folder.Names());
@@ -135,10 +126,7 @@ namespace Tests
                 Gui.Run(() =>
                 {
                     RenameWizardForm form = Gui.Start(folder);
-                    form.Pick(7);
-                    form.actInsertText.txtInsertTextFreeForm.Text = "_x";
-                    Gui.Pump();
-                    form.btnNext.Press();
+                    form.KeepInsertText("_x");
                     form.btnFinish.Press();
                     Assert.Equal(Main.MaxTrialFileCount, folder.Names().Count(n => n.EndsWith("_x.txt")));
                     Assert.Equal(names.Length, form.vwOriginal.Names().Length);

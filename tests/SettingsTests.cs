@@ -12,13 +12,14 @@ namespace Tests
     public class SettingsTests
     {
         [Fact]
-        public void SettingsAreSavedAndAppliedAtTheNextStart()
+        public void KeepOnTopIgnoreWordsAndSeparatorAreSavedAndAppliedAtTheNextStart()
         {
             using (TempFolder folder = new TempFolder())
             {
                 Directory.CreateDirectory(Path.Combine(folder.Path, "tree", "skipdir"));
                 File.WriteAllText(Path.Combine(folder.Path, "tree", "skip.txt"), "");
                 File.WriteAllText(Path.Combine(folder.Path, "tree", "keep.txt"), "");
+                File.WriteAllText(Path.Combine(folder.Path, "tree", "Thumbs.db"), "");
                 Gui.Run(() =>
                 {
                     RenameWizardForm first = Gui.Start();
@@ -30,6 +31,9 @@ namespace Tests
                         settings.btnAddIgnore.PerformClick();
                         word.Text = "skipdir\\";
                         settings.btnAddIgnore.PerformClick();
+                        ListBox words = settings.Part<ListBox>("lstIgnoreWords");
+                        words.SelectedItem = "Thumbs.db";
+                        settings.btnRemoveIgnore.PerformClick();
                         settings.Part<TextBox>("txtSeparator").Text = "-";
                         settings.Part<Button>("btnSave").PerformClick();
                     });
@@ -42,7 +46,7 @@ namespace Tests
                     second.config.Suffix = Path.Combine(folder.Path, "tree");
                     Gui.FolderAnswer = 4;
                     second.btnAddFolders.Press();
-                    Assert.Equal(new[] { "keep.txt", "tree" }, second.vwOriginal.Names().OrderBy(n => n));
+                    Assert.Equal(new[] { "Thumbs.db", "keep.txt", "tree" }, second.vwOriginal.Names().OrderBy(n => n, StringComparer.Ordinal));
                     second.Close();
                 });
             }

@@ -69,10 +69,11 @@ namespace Tests
             {
                 RenameWizardForm form = Gui.Start();
                 bool okEnabled = true;
-                string version = null;
+                string version = null, state = null;
                 Gui.When<Zenretro.RenameMaestro.GUI.SplashForm>(about =>
                 {
                     version = about.Part<Label>("lblVersion").Text;
+                    state = about.Part<Label>("lblPleaseWait").Text;
                     about.Part<Button>("btnRegister").PerformClick();
                     about.Part<TextBox>("txtLicensee").Text = "Somebody";
                     about.Part<Control>("numLicences").Text = "1";
@@ -82,6 +83,7 @@ namespace Tests
                 });
                 form.btnAbout.Press();
                 Assert.Contains(RenameWizardForm.versionString, version);
+                Assert.DoesNotContain("Licenced to", state);
                 Assert.False(okEnabled);
                 Assert.True(string.IsNullOrEmpty(form.fslMain.Licencee));
                 Assert.False(File.Exists(Path.Combine(Zenretro.Common.FileSystemLogic.Main.UserAppDataFolderPath, "RenameMaestroLicence.txt")));

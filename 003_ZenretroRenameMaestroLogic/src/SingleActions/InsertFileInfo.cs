@@ -12,6 +12,11 @@ namespace Zenretro.Common.FileSystemLogic.SingleActions
   /// </summary>
   internal class InsertFileInfo : ActionOnFileNameBase
   {
+    /// <summary>
+    /// Characters no name may hold, on this system or on Windows.
+    /// </summary>
+    private static readonly char[] InvalidInNames = (new string(Path.GetInvalidFileNameChars()) + "\\/:*?\"<>|").ToCharArray();
+
     internal InsertFileInfo(List<FileInformation> fileInfo) : base(fileInfo) { }
 
     protected override List<string> DoActionOnFileSection(List<string> fileSections)
@@ -41,10 +46,7 @@ namespace Zenretro.Common.FileSystemLogic.SingleActions
         {
           text = "";
         }
-        foreach (char invalid in Path.GetInvalidFileNameChars())
-          text = text.Replace(invalid.ToString(), "");
-        foreach (char invalid in new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' })
-          text = text.Replace(invalid.ToString(), "");
+        text = string.Concat(text.Split(InvalidInNames));
         toInsert.Add(text.Length == 0 ? "" : separatorAfter ? text + separator : separator + text);
       }
 

@@ -737,26 +737,30 @@ namespace Zenretro.Common.FileSystemControls
 
         public void ColumnAutoFit()
         {
-            for (int i = 0; i < ListView.Columns.Count; i++)
+            if (!ListView.VirtualMode)
             {
-                if (!ListView.VirtualMode)
+                for (int i = 0; i < ListView.Columns.Count; i++)
                 {
                     // A width of -2 tells Windows Forms to size the column to fit the header and
                     // contents.
                     ListView.Columns[i].Width = -2;
-                    continue;
                 }
-                // A virtual list cannot size itself on every platform (Mono enumerates the items,
-                // which a virtual list refuses), so the header and the first rows are measured.
-                int width = TextRenderer.MeasureText(ListView.Columns[i].Text, ListView.Font).Width;
-                for (int row = 0; row < ListView.VirtualListSize && row < 200; row++)
-                {
-                    ListViewItem item = ListView.Items[row];
-                    if (i < item.SubItems.Count)
-                        width = Math.Max(width, TextRenderer.MeasureText(item.SubItems[i].Text, ListView.Font).Width + (i == 0 ? 20 : 0));
-                }
-                ListView.Columns[i].Width = width + 12;
+                return;
             }
+            // A virtual list cannot size itself on every platform (Mono enumerates the items,
+            // which a virtual list refuses), so the headers and the first rows are measured, each
+            // row fetched once.
+            int[] widths = new int[ListView.Columns.Count];
+            for (int i = 0; i < widths.Length; i++)
+                widths[i] = TextRenderer.MeasureText(ListView.Columns[i].Text, ListView.Font).Width;
+            for (int row = 0; row < ListView.VirtualListSize && row < 200; row++)
+            {
+                ListViewItem item = ListView.Items[row];
+                for (int i = 0; i < widths.Length && i < item.SubItems.Count; i++)
+                    widths[i] = Math.Max(widths[i], TextRenderer.MeasureText(item.SubItems[i].Text, ListView.Font).Width + (i == 0 ? 20 : 0));
+            }
+            for (int i = 0; i < widths.Length; i++)
+                ListView.Columns[i].Width = widths[i] + 12;
         }
 
         /// <summary>

@@ -35,6 +35,22 @@ namespace Tests
                 Assert.Equal(new[] { "a.txt", "b.txt" }, form.vwPreview.Names().OrderBy(n => n));
             });
 
+        [Fact]
+        public void AddingAFileAlreadyListedLeavesThePreviewFollowingThePanels() =>
+            InWindow(new[] { "a.txt" }, (form, folder) =>
+            {
+                form.config.Suffix = folder.Path;
+                Gui.FileDialogAnswer = "a.txt";
+                form.btnFilesAdd.Press();
+                form.KeepUpperCase();
+                form.btnFilesAdd.Press();
+                form.cboMyActions.SelectedIndex = 0;
+                Gui.Pump();
+                form.actChangeCase.cboChangeCaseOptions.SelectedIndex = 1;
+                Gui.Pump();
+                Assert.Equal(new[] { "a.txt" }, form.vwPreview.Names());
+            });
+
         [Theory]
         [InlineData(1, new[] { "tree" })]
         [InlineData(2, new[] { "tree", "top.txt" })]

@@ -178,6 +178,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DeleteTextLeavesNamesWithoutAnExtensionWithoutADot()
+        {
+            using (TempFolder folder = new TempFolder("notes"))
+            {
+                Directory.CreateDirectory(folder.Of("folder"));
+                Assert.Equal(new[] { "older", "otes" }, Preview(With(folder, "TT&%:$Ar*A&%:$spl*B&%:$Wh*1&%:$")).ToArray());
+                Commit(With(folder, "TT&%:$Ar*A&%:$spl*E&%:$Wh*1&%:$"));
+                Assert.Equal(new[] { "folde", "note" }, folder.Names());
+            }
+        }
+
+        [Fact]
         public void ExtensionAreaChangesOnlyExtensionsAndFoldersKeepDots()
         {
             using (TempFolder folder = new TempFolder("a.txt", "noext"))

@@ -76,8 +76,34 @@ namespace Tests
                     form.btnOptions.Press();
                     Assert.Equal(2, form.wizardSteps.Count);
                     Assert.Equal(new[] { "A_X.txt" }, form.vwPreview.Names());
+                    Assert.Equal(StringTable.ᤞᙂ, form.btnReturnHome.Text);
+                    form.btnFinish.Press();
+                    Assert.Equal(new[] { "A_X.txt", "steps.rma" }, folder.Names());
                     form.Close();
                 });
+        }
+
+        [Fact]
+        public void AnImportedFileInformationStepBeforeAnotherInsertsItsValueOnFinish()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(9, 4))
+                    picture.Save(folder.Of("a.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                long size = new FileInfo(folder.Of("a.jpg")).Length;
+                File.WriteAllText(folder.Of("steps.rma"), "IF&%:$Ar*N&%:$spl*E&%:$Di*File&%:$Tg*File Size&%:$Se*-&%:$\nIT&%:$Ar*N&%:$spl*B&%:$Text*x&%:$\n");
+                Gui.Run(() =>
+                {
+                    RenameWizardForm form = Gui.Start(folder.Of("a.jpg"));
+                    form.config.Prefix = folder.Path;
+                    Gui.FileDialogAnswer = "steps.rma";
+                    Gui.When<SettingsForm>(settings => settings.btnImportActions.PerformClick());
+                    form.btnOptions.Press();
+                    form.btnFinish.Press();
+                    Assert.Contains("xa-" + size + " bytes.jpg", folder.Names());
+                    form.Close();
+                });
+            }
         }
 
         [Fact]

@@ -61,6 +61,43 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewStepResetOrDiscardedLeavesThePreviewAtWhatFinishWrites()
+        {
+            using (TempFolder folder = new TempFolder("a.txt"))
+                Gui.Run(() =>
+                {
+                    RenameWizardForm form = Gui.Start(folder);
+                    form.KeepInsertText("_x");
+                    form.Pick(7);
+                    form.actInsertText.txtInsertTextFreeForm.Text = "zz";
+                    Gui.Pump();
+                    form.btnDeleteAction.Press();
+                    Assert.Equal(new[] { "a_x.txt" }, form.vwPreview.Names());
+                    form.actInsertText.txtInsertTextFreeForm.Text = "zz";
+                    Gui.Pump();
+                    form.btnPrevious.Press();
+                    Assert.Equal(new[] { "a_x.txt" }, form.vwPreview.Names());
+                    form.btnFinish.Press();
+                    Assert.Equal(new[] { "a_x.txt" }, folder.Names());
+                    form.Close();
+                });
+        }
+
+        [Fact]
+        public void PickingAnActionPutsTheFocusInItsPanel()
+        {
+            using (TempFolder folder = new TempFolder("a.txt"))
+                Gui.Run(() =>
+                {
+                    RenameWizardForm form = Gui.Start(folder);
+                    form.lstActions.Focus();
+                    form.Pick(7);
+                    Assert.True(form.actInsertText.ContainsFocus);
+                    form.Close();
+                });
+        }
+
+        [Fact]
         public void AStepIsDeletedOnlyAfterConfirming()
         {
             using (TempFolder folder = new TempFolder("a.txt"))

@@ -92,6 +92,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AfterAboutClosesWithOkOrEscapeTheWindowTakesInputAgain()
+        {
+            Gui.Run(() =>
+            {
+                RenameWizardForm form = Gui.Start();
+                Gui.When<Zenretro.RenameMaestro.GUI.SplashForm>(about => about.Part<Button>("btnOK").PerformClick());
+                form.btnAbout.Press();
+                Assert.True(form.lstActions.Enabled);
+                Gui.When<Zenretro.RenameMaestro.GUI.SplashForm>(about => typeof(Zenretro.RenameMaestro.GUI.SplashForm)
+                    .GetMethod("SplashForm_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(about, new object[] { about, new KeyEventArgs(Keys.Escape) }));
+                form.btnAbout.Press();
+                Assert.True(form.lstActions.Enabled);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void PathsWrittenToTheHandOverFileAreAddedToTheRunningWindow()
         {
             using (TempFolder folder = new TempFolder("a.txt", "b.txt"))

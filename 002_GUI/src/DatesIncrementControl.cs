@@ -175,7 +175,7 @@ public class DatesIncrementControl : UserControl
         // 
         this.datDatesToDate.Dock = DockStyle.Fill;
         this.datDatesToDate.Font = new Font(StringTable.DatDatesToDateFont, 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        this.datDatesToDate.Format = DateTimePickerFormat.Custom;
+        this.datDatesToDate.Format = DateTimePickerFormat.Short;
         this.datDatesToDate.Location = new Point(0, 59);
         this.datDatesToDate.Margin = new Padding(0);
         this.datDatesToDate.Name = StringTable.DatDatesToDateName;

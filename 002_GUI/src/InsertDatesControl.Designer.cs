@@ -299,7 +299,7 @@ public class InsertDatesControl : ActionEditorPanel
         this.cboInsertDatesArea.SelectedIndexChanged += new EventHandler(cboInsertDatesArea_CheckedChanged);
         this.datInsertDatesToDate.Dock = DockStyle.Fill;
         this.datInsertDatesToDate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.datInsertDatesToDate.Format = DateTimePickerFormat.Custom;
+        this.datInsertDatesToDate.Format = DateTimePickerFormat.Short;
         this.datInsertDatesToDate.Location = new System.Drawing.Point(3, 253);
         this.datInsertDatesToDate.Name = "datInsertDatesToDate";
         this.datInsertDatesToDate.Size = new Size(75, 21);

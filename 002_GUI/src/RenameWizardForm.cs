@@ -177,6 +177,10 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         {
             return;
         }
+        // The action is read, and later changes of the list ignored, before the DoEvents below can
+        // pass on keys that the list still takes under Mono.
+        suppressActionSelection = true;
+        string actionCode = GetSelectedActionCode();
         // Previews are held off while the editor panel is swapped in, so it does not preview
         // half-set-up state. One explicit ShowPreview follows at the end.
         ActionEditorPanel.AllowPreview = false;
@@ -201,7 +205,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         {
             wizardSteps[0].Entries = fslMain.Files.OriginalFiles;
         }
-        wizardSteps[actionCounter - 1].Location = GetSelectedActionCode();
+        wizardSteps[actionCounter - 1].Location = actionCode;
         SelectAction(wizardSteps[actionCounter - 1].Location);
         PreviewNextEnable(true);
         // Clearing the selection raises SelectedIndexChanged again, and this flag makes that
@@ -211,6 +215,9 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         suppressActionSelection = false;
         ActionEditorPanel.AllowPreview = true;
         ShowPreview(sender, e);
+        // The keys go to the opened panel from now on, not to the disabled list.
+        actionSelected.SelectNextControl(null, true, true, true, false);
+        actionSelected.ActiveControl?.Focus();
     }
 
     private void cboMyActions_SelectedIndexChanged(object sender, EventArgs e)
@@ -528,6 +535,8 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             }
             else
             {
+                fslMain.Files.CurrentFiles = wizardSteps[wizardSteps.Count - 1].Entries;
+                vwPreview.VirtualListFiles = fslMain.Files.CurrentFiles;
                 vwPreview.HighlightChanges(fslMain.Files.OriginalFiles, fslMain.Files.CurrentFiles);
             }
             vwPreview.ListView.Invalidate();
@@ -653,6 +662,10 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
     private void btnOptions_Click(object sender, EventArgs e)
     {
         new SettingsForm().ShowDialog(this);
+        // Under Mono the window's controls report themselves disabled while the dialog is open,
+        // so Finish and Home, which an import sets up then, follow the start page again now.
+        btnFinish.Visible = lstActions.Enabled;
+        UpdateReturnHomeButton();
         ConfigurationChanged();
     }
 
@@ -876,10 +889,12 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             btnFinish.Enabled = vwOriginal.ListView.Items.Count > 0;
             if (string.IsNullOrEmpty(currentActionRule))
             {
-                // With no rule for the current step, later steps keep showing the chain's output,
-                // while step 1 has nothing to show beyond the originals.
+                // With no rule for the current step, later steps show the output of the steps
+                // before it, while step 1 has nothing to show beyond the originals.
                 if (actionCounter != 1)
                 {
+                    fslMain.Files.CurrentFiles = wizardSteps[actionCounter - 2].Entries;
+                    vwPreview.VirtualListFiles = fslMain.Files.CurrentFiles;
                     vwPreview.HighlightChanges(fslMain.Files.OriginalFiles, fslMain.Files.CurrentFiles);
                 }
                 else
@@ -1713,8 +1728,8 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             return;
         }
         Cursor = Cursors.WaitCursor;
-        // Previews are held off while files are added one by one. They are switched back on only
-        // if something was added; when nothing was added, the method returns early.
+        // Previews are held off while files are added one by one, and switched back on before
+        // the method ends, also when nothing was added and it returns early.
         ActionEditorPanel.AllowPreview = false;
         filesAddedCount = 0;
         // The one-time message, and the matching flag passed to Files.Add, apply only when files
@@ -1799,6 +1814,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         // the view refresh is skipped.
         if (filesAddedCount <= 0)
         {
+            ActionEditorPanel.AllowPreview = true;
             Cursor = Cursors.Default;
             return;
         }
@@ -1926,6 +1942,9 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         btnPrevious.Visible = enable;
         btnDeleteAction.Visible = enable;
         btnNext.Visible = enable;
+        // Under Mono these anchored buttons, hidden while the window takes its size, keep their
+        // old place, so they are put back in their row, the one above Home.
+        btnPrevious.Top = btnDeleteAction.Top = btnNext.Top = btnReturnHome.Top - 29;
         // In review mode there is no step before step 1, so Previous stays disabled there.
         if (reviewMode && actionCounter == 1)
         {

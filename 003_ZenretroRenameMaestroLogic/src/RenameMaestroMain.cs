@@ -272,6 +272,7 @@ namespace Zenretro.Common.FileSystemLogic
                 }
                 case ("IF"):
                 {
+                    this.Files.OriginalFiles.MetaDataManager.RetrieveMissingMetaData();
                     return new InsertFileInfo(this.Files.CurrentFiles).DoAction(this.Actions[actionIndex - 1]);
                 }
                 default: // No action to preview
@@ -345,6 +346,7 @@ namespace Zenretro.Common.FileSystemLogic
                     }
                     case ("IF"):
                     {
+                        this.Files.OriginalFiles.MetaDataManager.RetrieveMissingMetaData();
                         tempCurrent = new InsertFileInfo(tempCurrent).DoAction(this.Actions[loop]);
                         break;
                     }

@@ -57,6 +57,16 @@ namespace Zenretro.Common.FileSystemLogic.MetaData
     }
 
     /// <summary>
+    /// Reads, on this thread, the list's files not read yet, so that a step can use their values.
+    /// </summary>
+    public void RetrieveMissingMetaData()
+    {
+      foreach (FileInformation file in Snapshot())
+        if (!read.ContainsKey(file.Guid))
+          read[file.Guid] = Read(file);
+    }
+
+    /// <summary>
     /// The names of the directories that any of the list's files has, in order of first sight.
     /// </summary>
     public List<string> UniqueDirectoryNames()

@@ -19,9 +19,10 @@ namespace Zenretro.Common.FileSystemLogic.SingleActions
           for (int i = 0; i < fileSections.Count; i++)
           {
             s = fileSections[i];
-            // Removes len characters from the end; a shorter section becomes empty.
+            // Removes len characters from the end; a shorter section becomes empty, a missing one
+            // stays missing.
             if (string.IsNullOrEmpty(s) || s.Length < len)
-              fileSections[i] = "";
+              fileSections[i] = s == null ? null : "";
             else
               fileSections[i] = s.Substring(0, s.Length - len);
           }
@@ -45,9 +46,9 @@ namespace Zenretro.Common.FileSystemLogic.SingleActions
           for (int i = 0; i < fileSections.Count; i++)
           {
             s = fileSections[i];
-            // Removes len characters from the start.
+            // Removes len characters from the start; a missing section stays missing.
             if (string.IsNullOrEmpty(s) || s.Length <= len)
-              fileSections[i] = "";
+              fileSections[i] = s == null ? null : "";
             else
               fileSections[i] = s.Substring(len);
           }

@@ -642,7 +642,12 @@ namespace Zenretro.RenameMaestro.GUI
 				}
 			}
 
-			this.Hide();
+			// Opened as a dialog (About), it is closed, so that its owner takes input again under
+			// Mono; the start-up splash is only hidden.
+			if (this.Modal)
+				this.Close();
+			else
+				this.Hide();
 		}
 
 		/// <summary>
@@ -685,7 +690,10 @@ namespace Zenretro.RenameMaestro.GUI
 			// where OK is enabled.
 			if ((this.btnOK.Enabled) && (e.KeyCode == Keys.Escape))
 			{
-				this.Hide();
+				if (this.Modal)
+					this.Close();
+				else
+					this.Hide();
 			}
 		}
 

@@ -208,9 +208,8 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         wizardSteps[actionCounter - 1].Location = actionCode;
         SelectAction(wizardSteps[actionCounter - 1].Location);
         PreviewNextEnable(true);
-        // Clearing the selection raises SelectedIndexChanged again, and this flag makes that
-        // nested call return at once.
-        suppressActionSelection = true;
+        // Clearing the selection raises SelectedIndexChanged again, and the flag, still set, makes
+        // that nested call return at once.
         lstActions.SelectedIndex = -1;
         suppressActionSelection = false;
         ActionEditorPanel.AllowPreview = true;

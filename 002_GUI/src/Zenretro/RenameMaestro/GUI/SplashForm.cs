@@ -642,8 +642,15 @@ namespace Zenretro.RenameMaestro.GUI
 				}
 			}
 
-			// Opened as a dialog (About), it is closed, so that its owner takes input again under
-			// Mono; the start-up splash is only hidden.
+			this.HideOrClose();
+		}
+
+		/// <summary>
+		/// Opened as a dialog (About), the form is closed, so that its owner takes input again under
+		/// Mono; the start-up splash is only hidden.
+		/// </summary>
+		private void HideOrClose()
+		{
 			if (this.Modal)
 				this.Close();
 			else
@@ -690,10 +697,7 @@ namespace Zenretro.RenameMaestro.GUI
 			// where OK is enabled.
 			if ((this.btnOK.Enabled) && (e.KeyCode == Keys.Escape))
 			{
-				if (this.Modal)
-					this.Close();
-				else
-					this.Hide();
+				this.HideOrClose();
 			}
 		}
 

@@ -77,6 +77,10 @@ namespace Tests
             using (TempFolder folder = new TempFolder("a", "b", "c", "d"))
                 Assert.Equal(new[] { "Ya", "Zb", "c", "d" },
                     Preview(With(folder, "IL&%:$Ar*N&%:$spl*B&%:$Fr*Y&%:$To*Z&%:$Incr*+1&%:$Case*U&%:$")).ToArray());
+            // A file with no extension takes no letter, and the last letter goes to the next one that has.
+            using (TempFolder folder = new TempFolder("a.x", "b", "c.x", "d.x"))
+                Assert.Equal(new[] { "a.Yx", "b", "c.Zx", "d.x" },
+                    Preview(With(folder, "IL&%:$Ar*E&%:$spl*B&%:$Fr*Y&%:$To*Z&%:$Incr*+1&%:$Case*U&%:$")).ToArray());
         }
 
         [Fact]

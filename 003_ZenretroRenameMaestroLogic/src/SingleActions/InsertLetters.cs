@@ -39,15 +39,18 @@ namespace Zenretro.Common.FileSystemLogic.SingleActions
           toInsert.Add(tmp);
           // Steps by converting to a number and back; "A" plus 1 gives "B", "Z" plus 1 gives "AA".
           tmp = Base26.ConvertToBase26(Base26.ConvertFromBase26(tmp) + ammount, up);
-          // Reaching "To*" stops the sequence, and later files get empty text.
+          // Reaching "To*" stops the sequence: the next file gets "To*" and later files get empty
+          // text.
           if (tmp == to)
           {
-            toInsert.Add(tmp);
             for (int j = i + 1; j < fileSections.Count; j++)
               if (fileSections[j] == null)
                 toInsert.Add(null);
               else
-                toInsert.Add("");
+              {
+                toInsert.Add(tmp);
+                tmp = "";
+              }
             break;
           }
         }

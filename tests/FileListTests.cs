@@ -127,6 +127,46 @@ namespace Tests
             });
 
         [Fact]
+        public void OutsideVirtualModeTheListAddsSortsWithFoldersFirstAndReportsSortsAndMoves()
+        {
+            using (TempFolder folder = new TempFolder("b.txt", "a.txt"))
+                Gui.Run(() =>
+                {
+                    Directory.CreateDirectory(folder.Of("sub"));
+                    var view = new Zenretro.Common.FileSystemControls.ZenretroListView { VirtualMode = false, AllowDrop = true, Dock = DockStyle.Fill };
+                    Form host = new Form();
+                    host.Controls.Add(view);
+                    host.Show();
+                    view.AddItems(new FileInformationCollection(new[] { "b.txt", "sub", "a.txt" }.Select(n => new FileInformation(folder.Of(n)))), -1);
+                    Func<string[]> rows = () => view.ListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    Assert.Equal(new[] { "b.txt", "sub", "a.txt" }, rows());
+                    // Without extra information its column goes, so each cell stands under its own header.
+                    Assert.Equal(view.ListView.Columns.Count + 1, view.ListView.Items[0].SubItems.Count);
+
+                    List<SortOrder> sorts = new List<SortOrder>();
+                    view.FilesSorted += (s, e) => sorts.Add(e.SortOrder);
+                    foreach (string[] expected in new[] { new[] { "a.txt", "b.txt", "sub" }, new[] { "sub", "b.txt", "a.txt" },
+                                                          new[] { "sub", "a.txt", "b.txt" }, new[] { "sub", "b.txt", "a.txt" } })
+                    {
+                        view.Raise("ListView_ColumnClick", new ColumnClickEventArgs(0));
+                        Assert.Equal(expected, rows());
+                    }
+                    Assert.Equal(new[] { SortOrder.Ascending, SortOrder.Descending, SortOrder.Ascending, SortOrder.Descending }, sorts.ToArray());
+
+                    List<int> moved = new List<int>();
+                    view.FilesMoved += (s, e) => { lock (moved) moved.AddRange(e.FileIndexes); };
+                    view.ListView.SelectedIndices.Add(0);
+                    Gui.Pump();
+                    System.Drawing.Point onLast = view.ListView.PointToScreen(view.ListView.Items[2].Bounds.Location + new System.Drawing.Size(2, 2));
+                    view.Raise("ListView_DragDrop", new DragEventArgs(new DataObject(view.ListView.SelectedIndices), 0, onLast.X, onLast.Y, DragDropEffects.Move, DragDropEffects.Move));
+                    Gui.Pump(500);
+                    Assert.Equal(new[] { "b.txt", "a.txt", "sub" }, rows());
+                    lock (moved) Assert.Equal(new[] { 0 }, moved);
+                    host.Close();
+                });
+        }
+
+        [Fact]
         public void SelectAllRemoveClearAndOpenTheFolder() =>
             InWindow(new[] { "a.txt", "b.txt", "c.txt" }, (form, folder) =>
             {

@@ -44,11 +44,16 @@ class ListViewItemComparer : IComparer
                 // comparison.
                 if (String.Compare(left.SubItems[7].Text, right.SubItems[7].Text) > 0)
                     return -1;
+                if (String.Compare(left.SubItems[7].Text, right.SubItems[7].Text) < 0)
+                    return 1;
                 return CompareX(left, right);
             case SortMode.DescendingFolder:
-                // In descending folder mode the same ordering on subitem 7 is reversed.
+                // In descending folder mode the larger text in subitem 7 still sorts first; only the
+                // column comparison is reversed.
                 if (String.Compare(right.SubItems[7].Text, left.SubItems[7].Text) > 0)
                     return 1;
+                if (String.Compare(right.SubItems[7].Text, left.SubItems[7].Text) < 0)
+                    return -1;
                 int x1 = CompareX(right, left);
                 return x1;
             default: // None or Ascending

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 internal struct ShellFileInfo
 {
     internal IntPtr hIcon;
-    internal IntPtr iIcon;
+    internal int iIcon;
     internal uint dwAttributes;
 
     /// <summary>

@@ -399,7 +399,7 @@ namespace Zenretro.Common.FileSystemControls
 
             // The image index is read before the icon is added, so it equals the slot the next
             // line fills.
-            ListViewItem lvi = NewListViewItem(sr, SmallImages.Images.Count, indexPos);
+            ListViewItem lvi = NewListViewItem(sr, SmallImages.Images.Count, indexPos == -1 ? ListView.Items.Count : indexPos);
             SmallImages.Images.Add(FileIconProvider.GetFileIcon(sr));
             if (indexPos == -1)
             {
@@ -425,9 +425,9 @@ namespace Zenretro.Common.FileSystemControls
         public void AddItems(FileInformationCollection files, int startingIndex, int finishingIndex, int indexPos)
         {
             if (ListView.VirtualMode || files == null) return;
+            ChangeLabelVisibility();
             IsLoading = true;
             int count = 0;
-            ChangeLabelVisibility();
 
             for (int i = startingIndex; i < finishingIndex; i++)
             {
@@ -542,8 +542,8 @@ namespace Zenretro.Common.FileSystemControls
                             Delegate[] delegates = FilesMoved.GetInvocationList();
                             for (int j = 0; j < delegates.Length; j++)
                             {
-                                EventHandler<FileMovedEventArgs> method = (EventHandler<FileMovedEventArgs>)delegates[j];
-                                method.BeginInvoke(this, new FileMovedEventArgs(selectedItems[i].Index, dragToIndex), null, null);
+                                EventHandler<FilesMovedEventArgs> method = (EventHandler<FilesMovedEventArgs>)delegates[j];
+                                method.BeginInvoke(this, new FilesMovedEventArgs(new List<int> { selectedItems[i].Index }, dragToIndex), null, null);
                             }
                         }
 
@@ -657,23 +657,17 @@ namespace Zenretro.Common.FileSystemControls
                 ListView.ListViewItemSorter = new ListViewItemComparer(e.Column, SortingDirection);
             }
             ListView.Sort();
-            // The resulting order is reported as guids so listeners can reorder their own
+            // Listeners get the column and direction, as in virtual mode, and sort their own
             // collection to match the display.
-            List<string> guidOrder = new List<string>(ListView.Items.Count);
-
-            foreach (ListViewItem lvi in ListView.Items)
-            {
-                guidOrder.Add(lvi.Name);
-            }
-
             if (FilesSorted != null)
             {
                 // http://msdn.microsoft.com/en-gb/library/system.eventhandler.aspx
                 Delegate[] delegates = FilesSorted.GetInvocationList();
                 for (int i = 0; i < delegates.Length; i++)
                 {
-                    EventHandler<FilesEventArgs> method = (EventHandler<FilesEventArgs>)delegates[i];
-                    method(this, new FilesEventArgs(guidOrder));
+                    EventHandler<FilesSortedEventArgs> method = (EventHandler<FilesSortedEventArgs>)delegates[i];
+                    method(this, new FilesSortedEventArgs(ListView.Columns[e.Column].Text,
+                        SortingDirection == ListViewItemComparer.SortMode.Descending || SortingDirection == ListViewItemComparer.SortMode.DescendingFolder ? SortOrder.Descending : SortOrder.Ascending));
                 }
             }
         }
@@ -935,9 +929,9 @@ namespace Zenretro.Common.FileSystemControls
                             }
                             else
                             {
-                                // Sub item 6 is the folder column only while the extra info column
-                                // is present. The index counts sub items, not columns.
-                                Process.Start(SecureStrings.Setting19, ListView.SelectedItems[0].SubItems[6].Text);
+                                // Sub item 6 is the folder column unless the extra info column is
+                                // present, which moves it to 7. The index counts sub items, not columns.
+                                Process.Start(SecureStrings.Setting19, ListView.SelectedItems[0].SubItems[ExtraInfo.Count > 0 ? 7 : 6].Text);
                             }
                         }
                         catch
@@ -1353,7 +1347,7 @@ namespace Zenretro.Common.FileSystemControls
             this.mnuFind.Image = Resources.MenuFind;
             this.mnuFind.Name = SecureStrings.Setting39;
             this.mnuFind.ShortcutKeys = Keys.F | Keys.Control;
-            this.mnuFind.Size = new Size(1790, 22);
+            this.mnuFind.Size = new Size(170, 22);
             this.mnuFind.Text = SecureStrings.Setting40;
             //
             // mnuSelectAll

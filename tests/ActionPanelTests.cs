@@ -75,6 +75,14 @@ namespace Tests
             }, new[] { "xA.txt", "yB.txt", "zC.txt" });
 
         [Fact]
+        public void InsertLettersFromAShorterStartThatSortsAfterTheEndCountsUp() =>
+            Renames(new[] { "x.txt", "y.txt", "z.txt" }, 6, form =>
+            {
+                form.actInsertLetters.txtInsertLettersFrom.Text = "Z";
+                form.actInsertLetters.txtInsertLettersTo.Text = "AB";
+            }, new[] { "xZ.txt", "yAA.txt", "zAB.txt" });
+
+        [Fact]
         public void DeleteText() =>
             Renames(new[] { "IMG_0001.jpg", "IMG_0002.jpg" }, 8, form =>
             {

@@ -43,7 +43,7 @@ public class ConstrainedNumericUpDown : NumericUpDown
         // ones caused by setting Value here, are not processed again.
         if (!UserEdit) return;
 
-        if ((Text == "-") || (Text == "")) Value = 0; //  this makes it so that the user can enter - or delete their entire entry
+        if ((Text == "-") || (Text == "")) return; //  this makes it so that the user can enter - or delete their entire entry
         else //  we don't want to change the value until we know we won't interrupt the user, so we simply decimal.TryParse(Text) to see if the entry is valid
             {
                 decimal current;

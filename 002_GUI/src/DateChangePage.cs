@@ -103,8 +103,8 @@ public class DateChangePage : ActionEditorPanel
             // Clearing the selection afterwards raises lstChangeHow_SelectedIndexChanged again
             // only if an item was selected.
             lstChangeHow_SelectedIndexChanged(sender, e);
-            // Leaves nothing selected, so GetAction returns null and CanShowPreview stays false
-            // until a way of changing the date is chosen.
+            // Leaves nothing selected, so GetAction returns null, and the preview shows the names
+            // before this step, until a way of changing the date is chosen.
             lstChangeHow.SelectedIndex = -1;
         }
         else

@@ -42,9 +42,10 @@ public class FileAttributesForm : ActionEditorPanel
 
     private void chkAttributes_CheckedChanged(object sender, System.EventArgs e)
     {
-        // Encrypted wins when both are ticked. Clearing Compressed here raises CheckedChanged
-        // again, and that nested pass only refreshes the preview, so each click can refresh twice.
-        if(chkAttributesEncrypted.Checked == true)
+        // The box just ticked wins: ticking Compressed clears Encrypted, and the other way round.
+        // Clearing the other box raises CheckedChanged again, and that nested pass only refreshes
+        // the preview, so each click can refresh twice.
+        if(chkAttributesEncrypted.Checked == true && sender != chkAttributesCompressed)
         {
             chkAttributesCompressed.Checked = false;
         }

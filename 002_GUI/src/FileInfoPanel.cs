@@ -130,6 +130,10 @@ public class FileInfoPanel : ActionEditorPanel
 
 
 
+		if (this.allFiles != null)
+		{
+		    this.allFiles.MetaDataManager.RetrievalSucceeded -= new EventHandler(FileInformation_RetrievalComplete);
+		}
 		this.allFiles = allFiles;
 		this.allFiles.MetaDataManager.RetrievalSucceeded += new EventHandler(FileInformation_RetrievalComplete);
 		this.ttbLoadingCount.Text = "";

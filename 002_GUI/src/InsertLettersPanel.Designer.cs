@@ -39,7 +39,7 @@ public class InsertLettersPanel : ActionEditorPanel
 		this.cboInsertLettersAsc.SelectedIndex = -1;
 		this.lblInsertLettersAsc.Enabled = false;
 		this.cboInsertLettersAsc.Enabled = false;
-		this.txtInsertLettersFrom.Text = "1";
+		this.txtInsertLettersFrom.Text = "A";
 	}
 
 	private void cboInsertLettersAsc_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -77,7 +77,7 @@ public class InsertLettersPanel : ActionEditorPanel
 		{
 			this.lblInsertLettersAsc.Enabled = true;
 			this.cboInsertLettersAsc.Enabled = true;
-			if (this.txtInsertLettersFrom.Text.Length > this.txtInsertLettersTo.Text.Length || string.Compare(this.txtInsertLettersFrom.Text, this.txtInsertLettersTo.Text) > 0)
+			if (this.txtInsertLettersFrom.Text.Length > this.txtInsertLettersTo.Text.Length || (this.txtInsertLettersFrom.Text.Length == this.txtInsertLettersTo.Text.Length && string.Compare(this.txtInsertLettersFrom.Text, this.txtInsertLettersTo.Text) > 0))
 			{
 				this.cboInsertLettersAsc.Items.Clear();
 				this.cboInsertLettersAsc.Items.AddRange(new object[] {

@@ -211,7 +211,7 @@ public class InsertNumbersPanel : ActionEditorPanel
             this.tooltip.SetToolTip(lblInsertNumbersFrom, tooltiptext);
             this.tooltip.SetToolTip(numInsertNumbersFrom.txtNumeric, tooltiptext);
             lblInsertNumbersFrom.Text = GlobalMembers.caption_UserControlInsertNumbers_lblInsertNumbersFrom_current;
-            tooltiptext = GlobalMembers.caption_UserControlInsertNumbers_lblInsertNumbersFrom_current;
+            tooltiptext = GlobalMembers.caption_UserControlInsertNumbers_lblInsertNumbersTo_current;
             this.tooltip.SetToolTip(lblInsertNumbersTo, tooltiptext);
             this.tooltip.SetToolTip(numInsertNumbersTo.txtNumeric, tooltiptext);
             lblInsertNumbersTo.Text = GlobalMembers.caption_UserControlInsertNumbers_lblInsertNumbersTo_current;

@@ -179,7 +179,7 @@ public class NumericTextBox : System.Windows.Forms.UserControl
         while (index < text.Length)
         {
             char ch = text[index];
-            if (char.IsNumber(ch) || (this.allowDecimal && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)))
+            if (((ch >= '0') && (ch <= '9')) || (this.allowDecimal && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)))
             {
                 str = str + ch;
             }
@@ -214,17 +214,20 @@ public class NumericTextBox : System.Windows.Forms.UserControl
                 char c = str[m];
                 if (c.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)
                 {
-                    // The index is not stepped back after a removal, so in "1..2" the second of
-                    // two adjacent separators is kept.
+                    // The index steps back after a removal, so the character that moved into
+                    // position m is checked too: "1...2" becomes "1.2".
                     str = str.Remove(m, 1);
+                    m--;
                 }
             }
         }
-        if (str.Length > 0)
+        long whole;
+        if ((str.Length > 0) && (num2 < 0) && long.TryParse(str, out whole))
         {
-            // Reformatting through Convert drops leading zeros and a plus sign, e.g. "007" becomes
-            // "7". A value outside the Int64 range, or a lone separator, makes Convert throw here.
-            str = ((num2 > -1) ? Convert.ToDouble(str).ToString() : Convert.ToInt64(str).ToString());
+            // Reformatting drops leading zeros, e.g. "007" becomes "7". A decimal is left as typed,
+            // so "1." and "1.0" can be typed on to "1.05", and so is a digit run beyond the Int64
+            // range.
+            str = whole.ToString();
         }
         if (this.txtNumeric.Text != str)
         {

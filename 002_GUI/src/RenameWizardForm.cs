@@ -225,6 +225,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         if (cboMyActions.SelectedIndex < 0)
         {
             btnFinish.Focus();
+            Cursor = Cursors.Default;
             return;
         }
         // The caller's preview setting is restored rather than forced on, so a review opened while
@@ -451,7 +452,11 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         }
         else
         {
-            DialogResult answer = new Zenretro.Common.Controls.InfoMessageForm(StringTable.ᙦᙂ, StringTable.ᙨᙂ, MessageBoxIcon.Question, false).ShowDialog(this);
+            DialogResult answer;
+            using (Zenretro.Common.Controls.InfoMessageForm question = new Zenretro.Common.Controls.InfoMessageForm(StringTable.ᙦᙂ, StringTable.ᙨᙂ, MessageBoxIcon.Question, false))
+            {
+                answer = question.ShowDialog(this);
+            }
             if (answer == DialogResult.Yes)
             {
                 ActionEditorPanel.AllowPreview = false;
@@ -575,7 +580,11 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             }
             else
             {
-                DialogResult answer = new Zenretro.Common.Controls.InfoMessageForm(StringTable.fs, StringTable.ᙰᙂ, MessageBoxIcon.Question, false).ShowDialog(this);
+                DialogResult answer;
+                using (Zenretro.Common.Controls.InfoMessageForm question = new Zenretro.Common.Controls.InfoMessageForm(StringTable.fs, StringTable.ᙰᙂ, MessageBoxIcon.Question, false))
+                {
+                    answer = question.ShowDialog(this);
+                }
                 if (answer == DialogResult.Yes)
                 {
                     fslMain.Actions.Clear();
@@ -622,7 +631,11 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         }
         else
         {
-            DialogResult answer = new Zenretro.Common.Controls.InfoMessageForm(StringTable.ᝆᙂ, StringTable.ᝈᙂ, MessageBoxIcon.Question, false).ShowDialog(this);
+            DialogResult answer;
+            using (Zenretro.Common.Controls.InfoMessageForm question = new Zenretro.Common.Controls.InfoMessageForm(StringTable.ᝆᙂ, StringTable.ᝈᙂ, MessageBoxIcon.Question, false))
+            {
+                answer = question.ShowDialog(this);
+            }
             if (answer == DialogResult.Yes)
             {
                 Refresh();
@@ -660,7 +673,10 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
 
     private void btnOptions_Click(object sender, EventArgs e)
     {
-        new SettingsForm().ShowDialog(this);
+        using (SettingsForm settings = new SettingsForm())
+        {
+            settings.ShowDialog(this);
+        }
         // Under Mono the window's controls report themselves disabled while the dialog is open,
         // so Finish and Home, which an import sets up then, follow the start page again now.
         btnFinish.Visible = lstActions.Enabled;
@@ -1624,7 +1640,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             {
                 return;
             }
-            Cursor = Cursors.WaitCursor;
+            base.Invoke(new MethodInvoker(() => Cursor = Cursors.WaitCursor));
             // The file watcher raises Changed several times per write, so this waits until no
             // change has arrived for 5,000,000 ticks (0.5 s) before reading. Each event sets
             // lastWatcherChange, which pushes the wait further out.
@@ -1671,8 +1687,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             {
                 return;
             }
-            base.Invoke(new MethodInvoker(() => AddFiles(pendingNames.ToArray())));
-            Cursor = Cursors.Default;
+            base.Invoke(new MethodInvoker(() => { AddFiles(pendingNames.ToArray()); Cursor = Cursors.Default; }));
         }
     }
 
@@ -1780,15 +1795,17 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
                     }
                     else if (!silentMode && config.DisplayOrder == 0)
                     {
-                        var dialog = new Zenretro.RenameMaestro.GUI.RecursiveFolderForm(fileInfo.Name);
-                        dialog.ShowDialog(this);
-                        // The dialog reports its answer through Tag, and the answer is kept in
-                        // folderAddOption for the next folder in the same batch.
-                        folderAddOption = Convert.ToInt16(dialog.Tag);
-                        if (dialog.chkAlwaysAnswer.Checked)
+                        using (var dialog = new Zenretro.RenameMaestro.GUI.RecursiveFolderForm(fileInfo.Name))
                         {
-                            config.DisplayOrder = folderAddOption;
-                            Zenretro.Common.Controls.ZenretroConfigUtility.SaveConfig(config);
+                            dialog.ShowDialog(this);
+                            // The dialog reports its answer through Tag, and the answer is kept in
+                            // folderAddOption for the next folder in the same batch.
+                            folderAddOption = Convert.ToInt16(dialog.Tag);
+                            if (dialog.chkAlwaysAnswer.Checked)
+                            {
+                                config.DisplayOrder = folderAddOption;
+                                Zenretro.Common.Controls.ZenretroConfigUtility.SaveConfig(config);
+                            }
                         }
                         // 0 from the dialog means this folder is skipped. The remaining paths are
                         // still processed.

@@ -98,7 +98,7 @@ internal class SettingsForm
 			mainForm.saveFileDialog.FileName += StringTable.ActionsFileSuffix;
 		}
 		File.WriteAllText(mainForm.saveFileDialog.FileName, mainForm.fslMain.Actions.ToString());
-		mainForm.config.Prefix = mainForm.saveFileDialog.FileName;
+		mainForm.config.Prefix = Path.GetDirectoryName(mainForm.saveFileDialog.FileName);
 		ZenretroConfigUtility.SaveConfig<MessageSettings>(mainForm.config);
 		base.Close();
 	}
@@ -171,9 +171,9 @@ internal class SettingsForm
 		WizardStepBinder.GenerateMyActionsList(mainForm);
 		mainForm.MyActionsLaf(true);
 		mainForm.btnFinish.Focus();
-		// The chosen file path is stored as the next initial directory for both the import and
+		// The chosen file's folder is stored as the next initial directory for both the import and
 		// export dialogs.
-		mainForm.config.Prefix = mainForm.openFileDialog.FileName;
+		mainForm.config.Prefix = Path.GetDirectoryName(mainForm.openFileDialog.FileName);
 		ZenretroConfigUtility.SaveConfig<MessageSettings>(mainForm.config);
 		base.Close();
 	}
@@ -246,9 +246,10 @@ internal class SettingsForm
 		{
 			return;
 		}
-		else if (e.KeyChar == '\r')
+		else if ((e.KeyChar == '\r') && btnAddIgnore.Enabled)
 		{
-			// Enter adds the word, then still goes through the shared key filter below.
+			// Enter adds the word, as the Add button would, then still goes through the shared key
+			// filter below.
 			btnAddIgnore_Click(sender, e);
 		}
 		ActionEditorPanel.ReallyStupidCharacter_KeyPress(sender, e);

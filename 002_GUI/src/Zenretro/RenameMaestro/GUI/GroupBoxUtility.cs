@@ -136,7 +136,7 @@ namespace Zenretro.RenameMaestro.GUI
                         form.actInsertLetters.cboInsertLettersAsc.SelectedIndex = -1;
                         form.actInsertLetters.lblInsertLettersAsc.Enabled = false;
                         form.actInsertLetters.cboInsertLettersAsc.Enabled = false;
-                        form.actInsertLetters.txtInsertLettersFrom.Text = "1";
+                        form.actInsertLetters.txtInsertLettersFrom.Text = "A";
                     }
                     break;
                 case "IT":

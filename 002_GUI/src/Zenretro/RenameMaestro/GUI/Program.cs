@@ -67,17 +67,28 @@ namespace Zenretro.RenameMaestro.GUI
             catch (Exception)
             {
                 // No mutex was found, so this process becomes the running instance. It creates the
-                // mutex already owned and keeps it alive for the whole of Application.Run.
+                // mutex already owned and keeps it alive for the whole of Application.Run. A launch
+                // that loses the race to create it starts over, and so hands its paths over.
                 try
                 {
-                    mutex = new Mutex(true, mutexName);
+                    bool createdNew;
+                    mutex = new Mutex(true, mutexName, out createdNew);
+                    if (!createdNew)
+                    {
+                        Main(args);
+                        return;
+                    }
                     GC.KeepAlive(mutex);
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
                     Application.Run(new RenameWizardForm(args));
                 }
-                catch (Exception)
-                { }
+                catch (Exception e)
+                {
+                    // A failure to start or run is shown, and the process ends with an error code.
+                    MessageBox.Show(e.Message);
+                    Environment.ExitCode = 1;
+                }
             }
         }
 
@@ -93,9 +104,10 @@ namespace Zenretro.RenameMaestro.GUI
             {
                 // CreateSubKey creates any missing parent keys along the path.
                 key = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"*\shell\RenameMaestro\command");
-                key.SetValue("", "\"" + System.Reflection.Assembly.GetExecutingAssembly().Location + "\"" + "\"%1\"");
+                key.SetValue("", "\"" + System.Reflection.Assembly.GetExecutingAssembly().Location + "\" " + "\"%1\"");
+                key.Close();
                 key = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"Folder\shell\RenameMaestro\command");
-                key.SetValue("", "\"" + System.Reflection.Assembly.GetExecutingAssembly().Location + "\"" + "\"%1\"");
+                key.SetValue("", "\"" + System.Reflection.Assembly.GetExecutingAssembly().Location + "\" " + "\"%1\"");
             }
             catch (Exception)
             {

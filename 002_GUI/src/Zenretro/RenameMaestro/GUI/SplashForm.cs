@@ -742,6 +742,10 @@ namespace Zenretro.RenameMaestro.GUI
 		// extract icons
 		[DllImport ("shell32.dll")]
 		internal static extern IntPtr SHGetFileInfo(string pszPath, UInt32 dwFileAttributes, ref SHFILEINFO psfi, UInt32 cbSizeFileInfo, UInt32 uFlags);
+
+		// release an icon handle that the shell handed out
+		[DllImport ("user32.dll")]
+		internal static extern bool DestroyIcon(IntPtr hIcon);
 	}
 	
 	class FileTypeIcons
@@ -754,7 +758,10 @@ namespace Zenretro.RenameMaestro.GUI
 			try
 			{
 				Win32.SHGetFileInfo(fileName, 0, ref info, (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(info), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
-				return System.Drawing.Icon.FromHandle(info.hIcon);
+				// FromHandle does not own the handle, so a copy is kept and the shell's handle freed.
+				System.Drawing.Icon icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(info.hIcon).Clone();
+				Win32.DestroyIcon(info.hIcon);
+				return icon;
 			}
 
 			catch (Exception)

@@ -482,7 +482,7 @@ namespace Zenretro.RenameMaestro.GUI
     internal struct SHFILEINFO
     {
         internal IntPtr hIcon;
-        internal IntPtr iIcon;
+        internal int iIcon;
         internal uint dwAttributes;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string szDisplayName;

@@ -141,14 +141,14 @@ namespace Zenretro.RenameMaestro.GUI.UserControls
 
 			String oldText = this.txtNumeric.Text;
 
-			// Keeps only the characters Char.IsNumber accepts and the decimal separator, when
+			// Keeps only the digits 0 to 9 and the decimal separator, when
 			// allowed. A minus sign is moved to the front once, so "1-2-3" with signs allowed
 			// becomes "-123".
 			for (Int32 cx = 0; cx < oldText.Length; cx++)
 			{
 				c = oldText[cx];
 
-				if (Char.IsNumber(c) || (this.allowDecimal && c.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator))
+				if ((c >= '0' && c <= '9') || (this.allowDecimal && c.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator))
 				{
 					newText += c;
 				}
@@ -198,18 +198,13 @@ namespace Zenretro.RenameMaestro.GUI.UserControls
 				}
 			}
 
-			if (newText.Length > 0)
+			// The round trip drops leading zeros, so "007" becomes "7". A decimal is left as typed,
+			// so "1." and "1.0" can be typed on to "1.05", and so is a digit run beyond the Int64
+			// range.
+			Int64 whole;
+			if ((newText.Length > 0) && (firstPosition < 0) && Int64.TryParse(newText, out whole))
 			{
-				if (firstPosition > -1)
-				{
-					newText = Convert.ToDouble(newText).ToString();
-				}
-
-				else
-				{
-					// The round trip drops leading zeros, so "007" becomes "7".
-					newText = Convert.ToInt64(newText).ToString();
-				}
+				newText = whole.ToString();
 			}
 
 			if (this.txtNumeric.Text != newText)

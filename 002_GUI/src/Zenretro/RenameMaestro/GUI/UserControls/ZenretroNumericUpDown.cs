@@ -18,9 +18,8 @@ namespace Zenretro.RenameMaestro.GUI.UserControls {
     return;
    }
 
-   // A lone minus sign or empty text counts as 0 while the user is still typing.
+   // A lone minus sign or empty text leaves Value as it is while the user is still typing.
    if (Text == "-" || Text == "") {
-    Value = 0;
     return;
    }
 

@@ -169,7 +169,8 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 
 		private void Attributes_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
-			if (chkAttributesEncrypted.Checked)
+			// The box just ticked wins: ticking Compressed clears Encrypted, and the other way round.
+			if (chkAttributesEncrypted.Checked && (sender != chkAttributesCompressed))
 			{
 				chkAttributesCompressed.Checked = false;
 			}

@@ -113,6 +113,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 			this.chkTimestampAccessed.Size = new System.Drawing.Size(144, 20);
 			this.chkTimestampAccessed.TabIndex = 6;
 			this.chkTimestampAccessed.Text = "S&et accessed stamps to";
+			this.chkTimestampAccessed.CheckedChanged += new System.EventHandler(this.chkTimestampAccessed_CheckedChanged);
 			//
 			//datTimestampAccessedDate
 			//
@@ -131,6 +132,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 			this.chkTimestampModified.Size = new System.Drawing.Size(140, 20);
 			this.chkTimestampModified.TabIndex = 3;
 			this.chkTimestampModified.Text = "Set m&odified stamps to";
+			this.chkTimestampModified.CheckedChanged += new System.EventHandler(this.chkTimestampModified_CheckedChanged);
 			//
 			//chkTimestampCreated
 			//
@@ -140,6 +142,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
 			this.chkTimestampCreated.Size = new System.Drawing.Size(140, 20);
 			this.chkTimestampCreated.TabIndex = 0;
 			this.chkTimestampCreated.Text = "Set c&reated stamps to";
+			this.chkTimestampCreated.CheckedChanged += new System.EventHandler(this.chkTimestampCreated_CheckedChanged);
 			//
 			//datTimestampModifiedDate
 			//

@@ -26,7 +26,7 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
         internal Label label25;
         internal ComboBox cboInsertDatesArea;
 
-        private bool allowPreview = false;
+        private bool allowPreview = true;
 
         protected override void Dispose(bool disposing)
         {

@@ -78,9 +78,9 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
                 lblInsertLettersAsc.Enabled = true;
                 cboInsertLettersAsc.Enabled = true;
 
-                // A longer From, or one that sorts after To, counts down. "B" to "A" gives -1, and
-                // so does "AB" to "Z".
-                if ((txtInsertLettersFrom.Text.Length > txtInsertLettersTo.Text.Length) || (String.Compare(txtInsertLettersFrom.Text, txtInsertLettersTo.Text) > 0))
+                // A longer From, or one of the same length that sorts after To, counts down. "B" to
+                // "A" gives -1, and so does "AB" to "Z"; "Z" to "AB" counts up.
+                if ((txtInsertLettersFrom.Text.Length > txtInsertLettersTo.Text.Length) || ((txtInsertLettersFrom.Text.Length == txtInsertLettersTo.Text.Length) && (String.Compare(txtInsertLettersFrom.Text, txtInsertLettersTo.Text) > 0)))
                 {
                     cboInsertLettersAsc.Items.Clear();
                     cboInsertLettersAsc.Items.AddRange(new Object[] { "-1 LETTER (Z -> A)", "-1 letter (z -> a)" });

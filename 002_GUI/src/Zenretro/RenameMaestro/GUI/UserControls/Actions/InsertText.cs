@@ -149,12 +149,15 @@ using System.Windows.Forms;
 
         /// <summary>
         /// The multiline box is kept to one line: "a\r\nb" becomes "ab". "\r\n" goes before "\n" so
-        /// a Windows break leaves no lone "\r".
+        /// a Windows break leaves no lone "\r". The caret stays where the user was typing.
         /// </summary>
         void txtInsertTextFreeForm_TextChanged(object sender, EventArgs e) {
+            int caret = txtInsertTextFreeForm.SelectionStart;
+            int length = txtInsertTextFreeForm.Text.Length;
             txtInsertTextFreeForm.Text = txtInsertTextFreeForm.Text.Replace("\r\n", "");
             txtInsertTextFreeForm.Text = txtInsertTextFreeForm.Text.Replace("\n", "");
             txtInsertTextFreeForm.Text = txtInsertTextFreeForm.Text.Replace("\t", "");
+            txtInsertTextFreeForm.SelectionStart = Math.Max(0, caret - (length - txtInsertTextFreeForm.Text.Length));
 
             this.ShowPreview(sender, e);  // updates the preview
         }

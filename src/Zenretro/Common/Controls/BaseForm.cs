@@ -17,7 +17,7 @@ namespace Zenretro.Common.Controls {
 
         private void BaseForm_KeyDown(object sender, KeyEventArgs e) {
             // Help opens only for F1 with a path set.
-            if ((e.KeyCode == System.Windows.Forms.Keys.F1 && HelpFilePath != null)) {
+            if (e.KeyCode == System.Windows.Forms.Keys.F1 && HelpFilePath != null) {
                 ShowHelp();
             }
         }
@@ -30,7 +30,6 @@ namespace Zenretro.Common.Controls {
                 // Opens the file or web address with its default Windows handler; any failure is
                 // ignored, so F1 then does nothing.
                 Process.Start(HelpFilePath);
-                this.Text = this.Text;
             } catch {
             }
         }

@@ -12,7 +12,8 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Settings object for the renaming tool, marked Serializable. Every field, including defaultLabels
-/// once it has been built, takes part in serialization.
+/// once it has been built, takes part in serialization, so the fields keep the names that saved
+/// settings files use.
 /// </summary>
 [Serializable()]
 public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
@@ -47,9 +48,9 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
     }
     private List<Zenretro.Common.Controls.ZenretroConfig.OneTimeMessage> oneTimeMessages;
     /// <summary>
-    /// Declared as short, so the display order is limited to -32768..32767.
+    /// The saved "always" answer to the folder question; 0 asks every time.
     /// </summary>
-    internal short DisplayOrder
+    internal short FolderContentAddition
     {
         get
         {
@@ -61,7 +62,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private short displayOrder;
-    internal bool ShowHeader
+    internal bool KeepOnTop
     {
         get
         {
@@ -85,7 +86,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private string separator;
-    internal int PageSize
+    internal int UsageCount
     {
         get
         {
@@ -97,7 +98,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private int pageSize;
-    internal List<string> DefaultLabels
+    internal List<string> Ignores
     {
         get
         {
@@ -125,7 +126,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
             return defaultLabels;
         }
     }
-    internal bool IsEnabled
+    internal bool Maximised
     {
         get
         {
@@ -137,7 +138,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private bool isEnabled;
-    internal string Prefix
+    internal string ExportLocation
     {
         get
         {
@@ -149,7 +150,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private string prefix;
-    internal string Suffix
+    internal string FilesLocation
     {
         get
         {
@@ -161,7 +162,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private string suffix;
-    internal int MaxRetries
+    internal int Split1Distance
     {
         get
         {
@@ -173,7 +174,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private int maxRetries;
-    internal int Width
+    internal int Split2Distance
     {
         get
         {
@@ -185,7 +186,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private int width;
-    internal int Height
+    internal int PosLeft
     {
         get
         {
@@ -197,7 +198,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private int height;
-    internal int Margin
+    internal int PosTop
     {
         get
         {
@@ -209,7 +210,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private int margin;
-    internal int Padding
+    internal int Width
     {
         get
         {
@@ -221,7 +222,7 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
         }
     }
     private int padding;
-    internal int Spacing
+    internal int Height
     {
         get
         {
@@ -245,17 +246,17 @@ public class MessageSettings : Zenretro.Common.Controls.ZenretroConfig
             Separator = "_";
         // The first start has no saved window yet: it opens at the designer's splitter places,
         // and the file dialogs start in the user's documents.
-        if (Padding == 0)
+        if (Width == 0)
         {
-            Padding = 900;
-            Spacing = 620;
-            MaxRetries = 335;
-            Width = 200;
+            Width = 900;
+            Height = 620;
+            Split1Distance = 335;
+            Split2Distance = 200;
         }
-        if (Suffix == null)
-            Suffix = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-        if (Prefix == null)
-            Prefix = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        if (FilesLocation == null)
+            FilesLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        if (ExportLocation == null)
+            ExportLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         // Registers ten notices, all with the Asterisk (information) icon, in this order. The
         // title and text of each pair come from the same StringTable index, so adding or removing
         // one means touching both names.

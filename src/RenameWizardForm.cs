@@ -147,25 +147,25 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         WindowState = FormWindowState.Normal;
         // The saved place is kept: the window is not centred again when it is shown.
         StartPosition = FormStartPosition.Manual;
-        Left = config.Height;
-        Top = config.Margin;
-        Width = config.Padding;
-        Height = config.Spacing;
+        Left = config.PosLeft;
+        Top = config.PosTop;
+        Width = config.Width;
+        Height = config.Height;
         split1.Height = Height - 71;
         split1.Width = Width - 32;
         Visible = true;
         // Restoring maximised happens after the normal bounds are set, so that un-maximising
         // returns to the saved size.
-        WindowState = config.IsEnabled ? FormWindowState.Maximized : FormWindowState.Normal;
-        split2.SplitterDistance = config.Width;
-        split1.SplitterDistance = config.MaxRetries;
+        WindowState = config.Maximised ? FormWindowState.Maximized : FormWindowState.Normal;
+        split2.SplitterDistance = config.Split2Distance;
+        split1.SplitterDistance = config.Split1Distance;
         RenameWizardForm_ResizeEnd(this, null);
         MakeStarterVisible(true);
         tblWizard.Visible = true;
         vwOriginal.ListViewSelectedColour = Color.Azure;
-        TopMost = config.ShowHeader;
-        // PageSize is raised on every load and saved at once, so it counts starts of the form.
-        ++config.PageSize;
+        TopMost = config.KeepOnTop;
+        // UsageCount is raised on every load and saved at once, so it counts starts of the form.
+        ++config.UsageCount;
         Zenretro.Common.Controls.ZenretroConfigUtility.SaveConfig(config);
         // Paths handed over by a later start are added from now on, when the window can take them.
         StartArgumentWatcher();
@@ -255,21 +255,21 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         {
             argumentWatcher.EnableRaisingEvents = false;
         }
-        config.MaxRetries = split1.SplitterDistance;
-        config.Width = split2.SplitterDistance;
+        config.Split1Distance = split1.SplitterDistance;
+        config.Split2Distance = split2.SplitterDistance;
         // Bounds are saved only in the normal state, so a maximised close keeps the last normal
         // size for the next start.
         if (WindowState == FormWindowState.Normal)
         {
-            config.Height = Left;
-            config.Margin = Top;
-            config.Padding = Width;
-            config.Spacing = Height;
-            config.IsEnabled = false;
+            config.PosLeft = Left;
+            config.PosTop = Top;
+            config.Width = Width;
+            config.Height = Height;
+            config.Maximised = false;
         }
         else if (WindowState == FormWindowState.Maximized)
         {
-            config.IsEnabled = true;
+            config.Maximised = true;
         }
         Zenretro.Common.Controls.ZenretroConfigUtility.SaveConfig(config);
     }
@@ -780,7 +780,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
     {
         openFileDialog.Reset();
         openFileDialog.Title = StringTable.ᝎᙂ;
-        openFileDialog.InitialDirectory = config.Suffix;
+        openFileDialog.InitialDirectory = config.FilesLocation;
         openFileDialog.Filter = "";
         openFileDialog.Multiselect = true;
         try
@@ -795,7 +795,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         {
             Cursor = Cursors.WaitCursor;
             AddFiles(openFileDialog.FileNames);
-            config.Suffix = openFileDialog.FileName;
+            config.FilesLocation = openFileDialog.FileName;
             AdoptCommittedFiles();
             SetFinishButton(true);
             ShowPreview(StringTable.fv, null);
@@ -808,20 +808,20 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
         folderBrowserDialog.Reset();
         folderBrowserDialog.Description = StringTable.fx;
         folderBrowserDialog.ShowNewFolderButton = false;
-        System.IO.FileInfo sourceFileNamesInfo = new System.IO.FileInfo(config.Suffix);
+        System.IO.FileInfo sourceFileNamesInfo = new System.IO.FileInfo(config.FilesLocation);
         if ((sourceFileNamesInfo.Attributes & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory)
         {
-            folderBrowserDialog.SelectedPath = config.Suffix;
+            folderBrowserDialog.SelectedPath = config.FilesLocation;
         }
         else
         {
-            folderBrowserDialog.SelectedPath = config.Suffix.Substring(0, config.Suffix.LastIndexOf(StringTable.fz));
+            folderBrowserDialog.SelectedPath = config.FilesLocation.Substring(0, config.FilesLocation.LastIndexOf(StringTable.fz));
         }
         if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK)
         {
             Cursor = Cursors.WaitCursor;
             AddFiles(new string[] { folderBrowserDialog.SelectedPath });
-            config.Suffix = folderBrowserDialog.SelectedPath;
+            config.FilesLocation = folderBrowserDialog.SelectedPath;
             AdoptCommittedFiles();
             SetFinishButton(true);
             ShowPreview(StringTable.gb, null);
@@ -1765,9 +1765,9 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
             {
                 if (!fileInfo.IsDirectory)
                 {
-                    // Names listed in DefaultLabels are never added. Folders are matched by their
+                    // Names listed in Ignores are never added. Folders are matched by their
                     // name plus a suffix.
-                    if (config.DefaultLabels.Contains(fileInfo.Name))
+                    if (config.Ignores.Contains(fileInfo.Name))
                     {
                         if (!silentMode)
                         {
@@ -1779,13 +1779,13 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
                         fslMain.Files.Add(fileInfo, position, show1TimeMessage);
                     }
                 }
-                else if (!config.DefaultLabels.Contains(fileInfo.Name + StringTable.ᣊᙂ))
+                else if (!config.Ignores.Contains(fileInfo.Name + StringTable.ᣊᙂ))
                 {
-                    // A saved "always" answer in config.DisplayOrder overrides the remembered
-                    // choice, and then no dialog is shown.
-                    if (config.DisplayOrder != 0)
+                    // A saved "always" answer in config.FolderContentAddition overrides the
+                    // remembered choice, and then no dialog is shown.
+                    if (config.FolderContentAddition != 0)
                     {
-                        folderAddOption = config.DisplayOrder;
+                        folderAddOption = config.FolderContentAddition;
                     }
                     // In silent mode no dialog can be shown, so an unset choice falls back to 1,
                     // which adds only the folder itself.
@@ -1793,7 +1793,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
                     {
                         folderAddOption = 1;
                     }
-                    else if (!silentMode && config.DisplayOrder == 0)
+                    else if (!silentMode && config.FolderContentAddition == 0)
                     {
                         using (var dialog = new Zenretro.RenameMaestro.GUI.RecursiveFolderForm(fileInfo.Name))
                         {
@@ -1803,7 +1803,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
                             folderAddOption = Convert.ToInt16(dialog.Tag);
                             if (dialog.chkAlwaysAnswer.Checked)
                             {
-                                config.DisplayOrder = folderAddOption;
+                                config.FolderContentAddition = folderAddOption;
                                 Zenretro.Common.Controls.ZenretroConfigUtility.SaveConfig(config);
                             }
                         }
@@ -1820,7 +1820,7 @@ internal class RenameWizardForm : Zenretro.RenameMaestro.GUI.BaseForm
                     fslMain.Files.Add(fileInfo, position, show1TimeMessage);
                     if (folderAddOption > 1)
                     {
-                        fslMain.Files.AddRecursively(fileInfo, folderAddOption != 3, folderAddOption != 2, folderAddOption == 5, config.DefaultLabels, show1TimeMessage);
+                        fslMain.Files.AddRecursively(fileInfo, folderAddOption != 3, folderAddOption != 2, folderAddOption == 5, config.Ignores, show1TimeMessage);
                     }
                 }
             }

@@ -42,15 +42,15 @@ internal class SettingsForm
 	private void btnSave_Click(object sender, EventArgs e)
 	{
 		base.Owner.TopMost = chkTopMost.Checked;
-		mainForm.config.ShowHeader = chkTopMost.Checked;
+		mainForm.config.KeepOnTop = chkTopMost.Checked;
 		// The list is sorted before it is copied, so the ignore words are saved in order.
 		lstIgnoreWords.Sorted =  true;
 		// The saved labels are replaced with the list contents rather than merged into them.
-		mainForm.config.DefaultLabels.Clear();
+		mainForm.config.Ignores.Clear();
 		mainForm.config.Separator = txtSeparator.Text;
 		foreach (string s in lstIgnoreWords.Items)
 		{
-			mainForm.config.DefaultLabels.Add(s);
+			mainForm.config.Ignores.Add(s);
 		}
 		ZenretroConfigUtility.SaveConfig<MessageSettings>(mainForm.config);
 		base.Close();
@@ -68,11 +68,11 @@ internal class SettingsForm
 		// Export is offered only when the owner already has wizard steps; the designer starts it
 		// disabled.
 		btnExportActions.Enabled = mainForm.wizardSteps.Count > 0;
-		chkTopMost.Checked = mainForm.config.ShowHeader;
-		mainForm.config.DefaultLabels.Sort();
-		lstIgnoreWords.Items.AddRange(mainForm.config.DefaultLabels.ToArray());
+		chkTopMost.Checked = mainForm.config.KeepOnTop;
+		mainForm.config.Ignores.Sort();
+		lstIgnoreWords.Items.AddRange(mainForm.config.Ignores.ToArray());
 		txtSeparator.Text = mainForm.config.Separator;
-		btnRecursiveFolder.Enabled = mainForm.config.DisplayOrder != 0;
+		btnRecursiveFolder.Enabled = mainForm.config.FolderContentAddition != 0;
 	}
 
 	private void SettingsForm_KeyUp(object sender, KeyEventArgs e)
@@ -85,7 +85,7 @@ internal class SettingsForm
 
 	private void btnExportActions_Click(object sender, EventArgs e)
 	{
-		mainForm.saveFileDialog.InitialDirectory = mainForm.config.Prefix;
+		mainForm.saveFileDialog.InitialDirectory = mainForm.config.ExportLocation;
 		mainForm.saveFileDialog.Title = StringTable.ExportDialogTitle;
 		if (mainForm.saveFileDialog.ShowDialog(this) != DialogResult.OK)
 		{
@@ -98,7 +98,7 @@ internal class SettingsForm
 			mainForm.saveFileDialog.FileName += StringTable.ActionsFileSuffix;
 		}
 		File.WriteAllText(mainForm.saveFileDialog.FileName, mainForm.fslMain.Actions.ToString());
-		mainForm.config.Prefix = Path.GetDirectoryName(mainForm.saveFileDialog.FileName);
+		mainForm.config.ExportLocation = Path.GetDirectoryName(mainForm.saveFileDialog.FileName);
 		ZenretroConfigUtility.SaveConfig<MessageSettings>(mainForm.config);
 		base.Close();
 	}
@@ -107,7 +107,7 @@ internal class SettingsForm
 	{
 		mainForm.openFileDialog.Reset();
 		mainForm.openFileDialog.Title = StringTable.ImportDialogTitle;
-		mainForm.openFileDialog.InitialDirectory = mainForm.config.Prefix;
+		mainForm.openFileDialog.InitialDirectory = mainForm.config.ExportLocation;
 		mainForm.openFileDialog.Filter = mainForm.saveFileDialog.Filter;
 		mainForm.openFileDialog.Multiselect = false;
 		try
@@ -173,7 +173,7 @@ internal class SettingsForm
 		mainForm.btnFinish.Focus();
 		// The chosen file's folder is stored as the next initial directory for both the import and
 		// export dialogs.
-		mainForm.config.Prefix = Path.GetDirectoryName(mainForm.openFileDialog.FileName);
+		mainForm.config.ExportLocation = Path.GetDirectoryName(mainForm.openFileDialog.FileName);
 		ZenretroConfigUtility.SaveConfig<MessageSettings>(mainForm.config);
 		base.Close();
 	}
@@ -263,9 +263,9 @@ internal class SettingsForm
 
 	private void btnRecursiveFolder_Click(object sender, EventArgs e)
 	{
-		// Zero turns off the folder prompt, and this button is enabled only while the value is
-		// nonzero.
-		mainForm.config.DisplayOrder = 0;
+		// Zero forgets the saved answer, so the folder question is asked again; this button is
+		// enabled only while an answer is saved.
+		mainForm.config.FolderContentAddition = 0;
 		ZenretroConfigUtility.SaveConfig<MessageSettings>(mainForm.config);
 		btnRecursiveFolder.Enabled =  false;
 	}

@@ -28,7 +28,7 @@ namespace Tests
         public void FilesPickedInTheDialogAreAddedButIgnoredNamesAreNot() =>
             InWindow(new[] { "a.txt", "b.txt", "Thumbs.db" }, (form, folder) =>
             {
-                form.config.Suffix = folder.Path;
+                form.config.FilesLocation = folder.Path;
                 Gui.FileDialogAnswer = "\"a.txt\" \"b.txt\" \"Thumbs.db\"";
                 form.btnFilesAdd.Press();
                 Assert.Equal(new[] { "a.txt", "b.txt" }, form.vwOriginal.Names().OrderBy(n => n));
@@ -39,7 +39,7 @@ namespace Tests
         public void AddingAFileAlreadyListedLeavesThePreviewFollowingThePanels() =>
             InWindow(new[] { "a.txt" }, (form, folder) =>
             {
-                form.config.Suffix = folder.Path;
+                form.config.FilesLocation = folder.Path;
                 Gui.FileDialogAnswer = "a.txt";
                 form.btnFilesAdd.Press();
                 form.KeepUpperCase();
@@ -63,7 +63,7 @@ namespace Tests
                 Directory.CreateDirectory(Path.Combine(folder.Path, "tree", "sub"));
                 File.WriteAllText(Path.Combine(folder.Path, "tree", "top.txt"), "");
                 File.WriteAllText(Path.Combine(folder.Path, "tree", "sub", "deep.txt"), "");
-                form.config.Suffix = folder.Of("tree");
+                form.config.FilesLocation = folder.Of("tree");
                 Gui.FolderAnswer = answer;
                 form.btnAddFolders.Press();
                 Assert.Equal(expected.OrderBy(n => n), form.vwOriginal.Names().OrderBy(n => n));
@@ -78,12 +78,12 @@ namespace Tests
                 File.WriteAllText(Path.Combine(folder.Of("two"), "x.txt"), "");
                 Gui.FolderAnswer = 2;
                 Gui.FolderAlways = true;
-                form.config.Suffix = folder.Of("one");
+                form.config.FilesLocation = folder.Of("one");
                 form.btnAddFolders.Press();
                 Gui.FolderAnswer = 0;
-                form.config.Suffix = folder.Of("two");
+                form.config.FilesLocation = folder.Of("two");
                 form.btnAddFolders.Press();
-                Assert.Equal(2, form.config.DisplayOrder);
+                Assert.Equal(2, form.config.FolderContentAddition);
                 Assert.Equal(1, Gui.Shown.Count(s => s == "RecursiveFolderForm"));
                 Assert.Equal(new[] { "one", "two", "x.txt" }, form.vwOriginal.Names().OrderBy(n => n));
             });
@@ -92,7 +92,7 @@ namespace Tests
         public void FilesDraggedInFromOutsideAreAddedWhereTheyAreDropped() =>
             InWindow(new[] { "a.txt", "b.txt", "c.txt" }, (form, folder) =>
             {
-                form.config.Suffix = folder.Path;
+                form.config.FilesLocation = folder.Path;
                 Gui.FileDialogAnswer = "\"a.txt\" \"b.txt\"";
                 form.btnFilesAdd.Press();
                 DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder.Of("c.txt") });
@@ -106,7 +106,7 @@ namespace Tests
         public void RowsReorderSortAndStaySelectedInStepWithThePreview() =>
             InWindow(new[] { "b.txt", "a.txt", "c.txt" }, (form, folder) =>
             {
-                form.config.Suffix = folder.Path;
+                form.config.FilesLocation = folder.Path;
                 Gui.FileDialogAnswer = "\"b.txt\" \"a.txt\" \"c.txt\"";
                 form.btnFilesAdd.Press();
                 string[] added = form.vwOriginal.Names();
@@ -172,7 +172,7 @@ namespace Tests
             {
                 string log = folder.Of("stub.log");
                 Environment.SetEnvironmentVariable("STUB_LOG", log);
-                form.config.Suffix = folder.Path;
+                form.config.FilesLocation = folder.Path;
                 Gui.FileDialogAnswer = "\"a.txt\" \"b.txt\" \"c.txt\"";
                 form.btnFilesAdd.Press();
 

@@ -43,7 +43,7 @@ namespace Tests
                     RenameWizardForm second = Gui.Start();
                     Assert.True(second.TopMost);
                     Assert.Equal("-", second.config.Separator);
-                    second.config.Suffix = Path.Combine(folder.Path, "tree");
+                    second.config.FilesLocation = Path.Combine(folder.Path, "tree");
                     Gui.FolderAnswer = 4;
                     second.btnAddFolders.Press();
                     Assert.Equal(new[] { "Thumbs.db", "keep.txt", "tree" }, second.vwOriginal.Names().OrderBy(n => n, StringComparer.Ordinal));
@@ -62,7 +62,7 @@ namespace Tests
                     form.KeepInsertText("_x");
                     form.KeepUpperCase();
 
-                    form.config.Prefix = folder.Path;
+                    form.config.ExportLocation = folder.Path;
                     Gui.FileDialogAnswer = "steps";
                     Gui.When<SettingsForm>(settings => settings.btnExportActions.PerformClick());
                     form.btnOptions.Press();
@@ -95,7 +95,7 @@ namespace Tests
                 Gui.Run(() =>
                 {
                     RenameWizardForm form = Gui.Start(folder.Of("a.jpg"));
-                    form.config.Prefix = folder.Path;
+                    form.config.ExportLocation = folder.Path;
                     Gui.FileDialogAnswer = "steps.rma";
                     Gui.When<SettingsForm>(settings => settings.btnImportActions.PerformClick());
                     form.btnOptions.Press();
@@ -117,7 +117,7 @@ namespace Tests
                     form.KeepInsertText("_x");
                     Assert.Equal(1, Gui.Shown.Count(caption => caption == StringTable.kr));
 
-                    form.config.DisplayOrder = 2;
+                    form.config.FolderContentAddition = 2;
                     Gui.When<SettingsForm>(settings =>
                     {
                         settings.btnResetTopTips.PerformClick();
@@ -127,7 +127,7 @@ namespace Tests
                     form.btnOptions.Press();
                     form.KeepInsertText("_x");
                     Assert.Equal(2, Gui.Shown.Count(caption => caption == StringTable.kr));
-                    Assert.Equal(0, Zenretro.Common.Controls.ZenretroConfigUtility.LoadConfig<MessageSettings>().DisplayOrder);
+                    Assert.Equal(0, Zenretro.Common.Controls.ZenretroConfigUtility.LoadConfig<MessageSettings>().FolderContentAddition);
                     form.Close();
                 });
         }

@@ -48,7 +48,7 @@ public class InsertDatesControl : ActionEditorPanel
         cboInsertDatesArea.SelectedIndex = 0;
         splInsertDates.SelectedPosition = StartingPositionPicker.StartingPosition.End;
         splInsertDates.StartingPositionClear();
-        numInsertDatesIncr.Value = new decimal(1);
+        numInsertDatesIncr.Value = 1;
         cboInsertDatesIncrement.SelectedIndex = 0;
         cboInsertDatesFormat.SelectedIndex = 0;
         chkInsertDatesIncrement.Checked = false;
@@ -118,19 +118,19 @@ public class InsertDatesControl : ActionEditorPanel
         {
             bool allowPreview = AllowPreview;
             AllowPreview = false;
-            DateTime value = datInsertDatesFromDate.Value.Date.AddHours(datInsertDatesFromTime.Value.Hour).AddMinutes(datInsertDatesFromTime.Value.Minute).AddSeconds(datInsertDatesFromTime.Value.Second);
-            DateTime dateTime = datInsertDatesToDate.Value.Date.AddHours(datInsertDatesToTime.Value.Hour).AddMinutes(datInsertDatesToTime.Value.Minute).AddSeconds(datInsertDatesToTime.Value.Second);
-            if (DateTime.Compare(value, dateTime) < 0 && numInsertDatesIncr.Value <= new decimal(0.0))
+            DateTime fromDate = datInsertDatesFromDate.Value.Date.AddHours(datInsertDatesFromTime.Value.Hour).AddMinutes(datInsertDatesFromTime.Value.Minute).AddSeconds(datInsertDatesFromTime.Value.Second);
+            DateTime toDate = datInsertDatesToDate.Value.Date.AddHours(datInsertDatesToTime.Value.Hour).AddMinutes(datInsertDatesToTime.Value.Minute).AddSeconds(datInsertDatesToTime.Value.Second);
+            if (fromDate < toDate && numInsertDatesIncr.Value <= 0)
             {
                 numInsertDatesIncr.Value = Math.Abs(numInsertDatesIncr.Value);
-                if (numInsertDatesIncr.Value == new decimal(0.0))
-                    numInsertDatesIncr.Value = new decimal(1.0);
+                if (numInsertDatesIncr.Value == 0)
+                    numInsertDatesIncr.Value = 1;
             }
-            else if (DateTime.Compare(value, dateTime) > 0 && numInsertDatesIncr.Value >= new decimal(0.0))
+            else if (fromDate > toDate && numInsertDatesIncr.Value >= 0)
             {
-                numInsertDatesIncr.Value = new decimal(0.0) - Math.Abs(numInsertDatesIncr.Value);
-                if (numInsertDatesIncr.Value == new decimal(0.0))
-                    numInsertDatesIncr.Value = new decimal(-1.0);
+                numInsertDatesIncr.Value = -Math.Abs(numInsertDatesIncr.Value);
+                if (numInsertDatesIncr.Value == 0)
+                    numInsertDatesIncr.Value = -1;
             }
             AllowPreview = allowPreview;
         }
@@ -139,16 +139,14 @@ public class InsertDatesControl : ActionEditorPanel
 
     internal override string GetAction()
     {
-        string text = BuildStartingCode(splInsertDates);
-        if (chkInsertDatesIncrement.Checked && numInsertDatesIncr.Value == new decimal(0) || cboInsertDatesFormat.Text.Trim().Length == 0 || !StartingPositionIsValid(splInsertDates))
+        string startingPositionCode = BuildStartingCode(splInsertDates);
+        if (chkInsertDatesIncrement.Checked && numInsertDatesIncr.Value == 0 || cboInsertDatesFormat.Text.Trim().Length == 0 || !StartingPositionIsValid(splInsertDates))
         {
             return null;
         }
-        DateTime dateTime;
         try
         {
-            dateTime = new DateTime(2000, 1, 1);
-            dateTime.ToString(cboInsertDatesFormat.Text);
+            new DateTime(2000, 1, 1).ToString(cboInsertDatesFormat.Text);
         }
         catch
         {
@@ -157,19 +155,19 @@ public class InsertDatesControl : ActionEditorPanel
         StringBuilder stringBuilder = new StringBuilder();
         stringBuilder.Append(StringTable.Action_InsertDates);
         stringBuilder.Append(BuildAreaText(cboInsertDatesArea));
-        stringBuilder.Append(text);
-        stringBuilder.Append(string.Concat(string.Concat(string.Concat(string.Concat(StringTable.InsertDatesFromDate, datInsertDatesFromDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture)), " "), datInsertDatesFromTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture)), StringTable.EndOfString));
-        stringBuilder.Append(string.Concat(StringTable.InsertDatesFormat, cboInsertDatesFormat.Text + StringTable.EndOfString));
+        stringBuilder.Append(startingPositionCode);
+        stringBuilder.Append(StringTable.InsertDatesFromDate + datInsertDatesFromDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture) + " " + datInsertDatesFromTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture) + StringTable.EndOfString);
+        stringBuilder.Append(StringTable.InsertDatesFormat + cboInsertDatesFormat.Text + StringTable.EndOfString);
         if (chkInsertDatesIncrement.Checked)
         {
-            stringBuilder.Append(string.Concat(string.Concat(StringTable.InsertDatesIncr, numInsertDatesIncr.Value), StringTable.EndOfString));
-            stringBuilder.Append(string.Concat(StringTable.UpDown, cboInsertDatesIncrement.SelectedIndex + StringTable.EndOfString));
-            stringBuilder.Append(string.Concat(string.Concat(string.Concat(string.Concat(StringTable.InsertDatesToDate, datInsertDatesToDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture)), " "), datInsertDatesToTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture)), StringTable.EndOfString));
+            stringBuilder.Append(StringTable.InsertDatesIncr + numInsertDatesIncr.Value + StringTable.EndOfString);
+            stringBuilder.Append(StringTable.UpDown + cboInsertDatesIncrement.SelectedIndex + StringTable.EndOfString);
+            stringBuilder.Append(StringTable.InsertDatesToDate + datInsertDatesToDate.Value.ToString(StringTable.INTERNAL_ISOFormat, WizardStepBinder.ukCulture) + " " + datInsertDatesToTime.Value.ToString(StringTable.INTERNAL_ISOTime, WizardStepBinder.ukCulture) + StringTable.EndOfString);
         }
         return stringBuilder.ToString();
     }
 
-    private void cboMoveItemsArea_CheckedChanged(object sender, EventArgs e)
+    private void cboInsertDatesIncrement_SelectedIndexChanged(object sender, EventArgs e)
     {
         ShowPreview(sender, e);
     }
@@ -179,7 +177,7 @@ public class InsertDatesControl : ActionEditorPanel
         ShowPreview(sender, e);
     }
 
-    private void cboInsertDatesArea_CheckedChanged(object sender, EventArgs e)
+    private void cboInsertDatesArea_SelectedIndexChanged(object sender, EventArgs e)
     {
         ShowPreview(sender, e);
     }
@@ -296,7 +294,7 @@ public class InsertDatesControl : ActionEditorPanel
         this.cboInsertDatesArea.Name = "cboInsertDatesArea";
         this.cboInsertDatesArea.Size = new Size(156, 21);
         this.cboInsertDatesArea.TabIndex = 1;
-        this.cboInsertDatesArea.SelectedIndexChanged += new EventHandler(cboInsertDatesArea_CheckedChanged);
+        this.cboInsertDatesArea.SelectedIndexChanged += new EventHandler(cboInsertDatesArea_SelectedIndexChanged);
         this.datInsertDatesToDate.Dock = DockStyle.Fill;
         this.datInsertDatesToDate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.datInsertDatesToDate.Format = DateTimePickerFormat.Short;
@@ -427,7 +425,7 @@ public class InsertDatesControl : ActionEditorPanel
         this.cboInsertDatesIncrement.Name = "cboInsertDatesIncrement";
         this.cboInsertDatesIncrement.Size = new Size(75, 21);
         this.cboInsertDatesIncrement.TabIndex = 10;
-        this.cboInsertDatesIncrement.SelectedIndexChanged += new EventHandler(cboMoveItemsArea_CheckedChanged);
+        this.cboInsertDatesIncrement.SelectedIndexChanged += new EventHandler(cboInsertDatesIncrement_SelectedIndexChanged);
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.Controls.Add(this.grpInsertDates);

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// This UserControl will only allow input of numeric values
@@ -27,7 +26,6 @@ public class NumericTextBox : System.Windows.Forms.UserControl
     private bool isUpdating = false;
 
     internal TextBox txtNumeric;
-    private EventHandler textHasChanged;
 
     protected override void Dispose(bool disposing)
     {
@@ -51,14 +49,14 @@ public class NumericTextBox : System.Windows.Forms.UserControl
         this.txtNumeric.Dock = DockStyle.Fill;
         this.txtNumeric.Location = new Point(0, 0);
         this.txtNumeric.Name = "txtNumeric";
-        this.txtNumeric.Size = new Size(0x41, 20);
+        this.txtNumeric.Size = new Size(65, 20);
         this.txtNumeric.TabIndex = 0;
         // 
         // NumericTexBox
         // 
         base.Controls.Add(this.txtNumeric);
         base.Name = "NumericTexBox";
-        this.Size = new Size(0x41, 20);
+        this.Size = new Size(65, 20);
         base.Resize += new EventHandler(OnControlResize);
         this.ResumeLayout(false);
         this.PerformLayout();
@@ -95,23 +93,23 @@ public class NumericTextBox : System.Windows.Forms.UserControl
             // decimal, also gives null.
             if (this.txtNumeric.Text.Length == 0)
             {
-                return new long?();
+                return null;
             }
             else 
             {
                 try
                 {
-                    return new long?(Convert.ToInt64(this.txtNumeric.Text));
+                    return Convert.ToInt64(this.txtNumeric.Text);
                 }
                 catch (Exception)
                 {
-                    return new long?();
+                    return null;
                 }
             }
         }
         set
         {
-            this.txtNumeric.Text = value.ToString() ?? "";
+            this.txtNumeric.Text = value.ToString();
         }
     }
 
@@ -139,19 +137,7 @@ public class NumericTextBox : System.Windows.Forms.UserControl
         }
     }
 
-    public event EventHandler TextHasChanged
-    {
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        add
-        {
-            this.textHasChanged = (EventHandler)Delegate.Combine(this.textHasChanged, value);
-        }
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        remove
-        {
-            this.textHasChanged = (EventHandler)Delegate.Remove(this.textHasChanged, value);
-        }
-    }
+    public event EventHandler TextHasChanged;
 
 
     private void OnControlResize(object sender, EventArgs e)
@@ -172,79 +158,78 @@ public class NumericTextBox : System.Windows.Forms.UserControl
         {
             return;
         }
-        string str = "";
-        bool flag = false;
-        string text = this.txtNumeric.Text;
+        string newText = "";
+        bool isPositiveSign = false;
+        string oldText = this.txtNumeric.Text;
         int index = 0;
-        while (index < text.Length)
+        while (index < oldText.Length)
         {
-            char ch = text[index];
+            char ch = oldText[index];
             if (((ch >= '0') && (ch <= '9')) || (this.allowDecimal && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)))
             {
-                str = str + ch;
+                newText = newText + ch;
             }
-            else if ((this.allowNegative && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)) && (str.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NegativeSign) < 0))
+            else if ((this.allowNegative && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)) && (newText.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NegativeSign) < 0))
             {
                 // The minus is always placed in front whatever its typed position, so "5-" becomes
                 // "-5"; only the first one is kept.
-                str = CultureInfo.CurrentCulture.NumberFormat.NegativeSign + str;
+                newText = CultureInfo.CurrentCulture.NumberFormat.NegativeSign + newText;
             }
             else if (this.allowNegative && (ch.ToString() == CultureInfo.CurrentCulture.NumberFormat.PositiveSign))
             {
-                flag = true;
+                isPositiveSign = true;
             }
             index++;
         }
         // A lone minus is cleared so that it is never passed to Convert.
-        if (str == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)
+        if (newText == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)
         {
-            str = "";
+            newText = "";
         }
         // A positive sign anywhere in the input cancels a minus, e.g. "-5+" becomes "5".
-        if (flag && str.StartsWith(CultureInfo.CurrentCulture.NumberFormat.NegativeSign))
+        if (isPositiveSign && newText.StartsWith(CultureInfo.CurrentCulture.NumberFormat.NegativeSign))
         {
-            str = str.Substring(CultureInfo.CurrentCulture.NumberFormat.NegativeSign.Length);
+            newText = newText.Substring(CultureInfo.CurrentCulture.NumberFormat.NegativeSign.Length);
         }
-        int num2 = str.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
-        if (num2 > -1)
+        int firstPosition = newText.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+        if (firstPosition > -1)
         {
-            int num3 = num2 + 1;
-            for (int m = num3; m < str.Length; m++)
+            for (int m = firstPosition + 1; m < newText.Length; m++)
             {
-                char c = str[m];
+                char c = newText[m];
                 if (c.ToString() == CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)
                 {
                     // The index steps back after a removal, so the character that moved into
                     // position m is checked too: "1...2" becomes "1.2".
-                    str = str.Remove(m, 1);
+                    newText = newText.Remove(m, 1);
                     m--;
                 }
             }
         }
         long whole;
-        if ((str.Length > 0) && (num2 < 0) && long.TryParse(str, out whole))
+        if ((newText.Length > 0) && (firstPosition < 0) && long.TryParse(newText, out whole))
         {
             // Reformatting drops leading zeros, e.g. "007" becomes "7". A decimal is left as typed,
             // so "1." and "1.0" can be typed on to "1.05", and so is a digit run beyond the Int64
             // range.
-            str = whole.ToString();
+            newText = whole.ToString();
         }
-        if (this.txtNumeric.Text != str)
+        if (this.txtNumeric.Text != newText)
         {
             // Setting Text raises the change handler again; this flag makes that nested call
             // return at once so cleaning does not recurse.
             this.isUpdating = true;
-            this.txtNumeric.Text = str;
+            this.txtNumeric.Text = newText;
             // Because the whole text is rewritten, the caret is put at the end, not where the user
             // was typing.
             this.txtNumeric.SelectionStart = this.txtNumeric.Text.Length;
         }
         // The event fires only when the cleaned text differs from the text last reported, so edits
         // that are stripped away raise nothing.
-        if ((this.textHasChanged != null) && (this.lastText != this.txtNumeric.Text))
+        if ((this.TextHasChanged != null) && (this.lastText != this.txtNumeric.Text))
         {
             this.lastText = this.txtNumeric.Text;
-            this.textHasChanged(sender, e);
+            this.TextHasChanged(sender, e);
         }
         this.isUpdating = false;
     }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 public class StartingPositionPicker : UserControl
 {
@@ -21,7 +20,6 @@ public class StartingPositionPicker : UserControl
     ComboBox positionComboBox;
     Label captionLabel;
     NumericTextBox digitsTextBox;
-    EventHandler startingPositionChanged;
 
     protected override void Dispose(bool disposing)
     {
@@ -83,8 +81,7 @@ public class StartingPositionPicker : UserControl
         digitsTextBox.Margin = new Padding(3, 0, 3, 0);
         digitsTextBox.MaxTextLength = 3;
         digitsTextBox.Name = StringTable.ᥙᙂ;
-        long? numericValue = default(long?);
-        digitsTextBox.NumericValue = numericValue;
+        digitsTextBox.NumericValue = null;
         digitsTextBox.Size = new Size(20, 24);
         digitsTextBox.TabIndex = 12;
         digitsTextBox.TextHasChanged += new EventHandler(OnDigitsTextChanged);
@@ -223,7 +220,7 @@ public class StartingPositionPicker : UserControl
             // End.
             if (!(digitsTextBox.Enabled && digitsTextBox.Text.Length > 0))
                 return null;
-            return new int?(Convert.ToInt32(digitsTextBox.Text));
+            return Convert.ToInt32(digitsTextBox.Text);
         }
         set
         {
@@ -233,22 +230,7 @@ public class StartingPositionPicker : UserControl
         }
     }
 
-    public event EventHandler StartingPostionList_Changed
-    {
-        // Synchronized locks the instance, so concurrent add and remove calls cannot lose a
-        // handler.
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        add
-        {
-            startingPositionChanged = (EventHandler)Delegate.Combine(startingPositionChanged, value);
-        }
-
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        remove
-        {
-            startingPositionChanged = (EventHandler)Delegate.Remove(startingPositionChanged, value);
-        }
-    }
+    public event EventHandler StartingPostionList_Changed;
 
     void UpdateDigitsEnabled()
     {
@@ -256,7 +238,7 @@ public class StartingPositionPicker : UserControl
         {
             var position = SelectedPosition;
             // Only StartPlus and EndMinus take a character count.
-            if (position.GetValueOrDefault() == StartingPosition.StartPlus && position.HasValue || (position.GetValueOrDefault() == StartingPosition.EndMinus && position.HasValue))
+            if (position == StartingPosition.StartPlus || position == StartingPosition.EndMinus)
                 digitsTextBox.Enabled = true;
             else
                 digitsTextBox.Enabled = false;
@@ -326,7 +308,7 @@ public class StartingPositionPicker : UserControl
 
     void RaiseStartingPositionChanged()
     {
-        if (startingPositionChanged != null)
-            startingPositionChanged(this, new EventArgs());
+        if (StartingPostionList_Changed != null)
+            StartingPostionList_Changed(this, new EventArgs());
     }
 }

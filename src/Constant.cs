@@ -22,7 +22,7 @@ internal static class HelpIndex
 /// </summary>
 internal static class ActionXMLText
 {
-    internal const string START_SECTION_SEPERATOR = "Di*";
-    internal const string START_SECTION_SEPERATOR_COLON = "Fo*";
-    internal const string START_SECTION_SEPERATOR_EQUALS = "Tg*";
+    internal const string DIRECTORY_SECTION = "Di*";
+    internal const string DATE_FORMAT_SECTION = "Fo*";
+    internal const string TAG_SECTION = "Tg*";
 }

@@ -26,9 +26,8 @@ public class FileInfoPanel : ActionEditorPanel
 
 	private FileInformationCollection allFiles;
 
-	private const string START_SECTION_SEPERATOR_HYPHEN = "IF&%:$";
-	private const string START_SECTION_SEPERATOR_DOUBLEQUOTE = "Se*";
-	private const string END_SECTION_SEPERATOR_DOUBLEQUOTE = "&%:$";
+	private const string ACTION_CODE = "IF&%:$";
+	private const string SEPARATOR_SECTION = "Se*";
 	private const string GOOD_VALUE = nameof(GOOD_VALUE);
 	private const string BAD_VALUE = nameof(BAD_VALUE);
 	private const string DIVISION_TAURUS_SORT_OF = nameof(DIVISION_TAURUS_SORT_OF);
@@ -161,7 +160,7 @@ public class FileInfoPanel : ActionEditorPanel
 			this.allFiles.MetaDataManager.RetrieveAllMetaDataAsync(true);
 			// The thread captures the directory and tag names read above, so the same choice can
 			// be restored once loading ends.
-			Thread thread = new Thread(delegate() {doRetrieveMetatada(selectedDirectoryName, selectedTagName);});
+			Thread thread = new Thread(delegate() {doRetrieveMetadata(selectedDirectoryName, selectedTagName);});
 			thread.IsBackground = true;
 			thread.Start();
 			
@@ -202,7 +201,7 @@ public class FileInfoPanel : ActionEditorPanel
 		
 
 	}
-	private void doRetrieveMetatada(string selectedDirectoryName, string selectedTagName)
+	private void doRetrieveMetadata(string selectedDirectoryName, string selectedTagName)
 	{
 		int messageNumber = -1;
 		MethodInvoker message;
@@ -376,13 +375,13 @@ public class FileInfoPanel : ActionEditorPanel
 		this.splUseFileInfo.PositionValue = 
 			FindStartingPos(action);
 		this.cboUseFileInfoDirectories.SelectedItem  
-			= FindSection(action, ActionXMLText.START_SECTION_SEPERATOR);
+			= FindSection(action, ActionXMLText.DIRECTORY_SECTION);
 
 		string dateFormat = 
-			FindSection(action, ActionXMLText.START_SECTION_SEPERATOR_COLON);
+			FindSection(action, ActionXMLText.DATE_FORMAT_SECTION);
 		this.cboUseFileInfoDatesFormat.Text = dateFormat;
 		string tagName = FindSection(action, 
-					ActionXMLText.START_SECTION_SEPERATOR_EQUALS);
+					ActionXMLText.TAG_SECTION);
 		for (int tagNo = 0; 
 			tagNo < this.lstUseFileInfoTags.Items.Count; tagNo++)
 		{
@@ -395,7 +394,7 @@ public class FileInfoPanel : ActionEditorPanel
 			}
 		}
 
-		// The date format controls are shown only when the action string contained a colon
+		// The date format controls are shown only when the action string contained a date format
 		// section.
 		activityDatesFormat(dateFormat != null);
 		ActionEditorPanel.AllowPreview = true;
@@ -429,32 +428,32 @@ public class FileInfoPanel : ActionEditorPanel
 		// the tag, the separator and an optional date format, each a keyed section. SetAction reads
 		// the sections back by these keys.
 		StringBuilder builder = new StringBuilder();
-		builder.Append(START_SECTION_SEPERATOR_HYPHEN);
+		builder.Append(ACTION_CODE);
 		builder.Append(BuildAreaText(this.cboUseFileInfoArea));
 		builder.Append(startingPositionCode);
 		builder.Append(
-			ActionXMLText.START_SECTION_SEPERATOR + 
+			ActionXMLText.DIRECTORY_SECTION + 
 			this.cboUseFileInfoDirectories.SelectedItem + 
-			END_SECTION_SEPERATOR_DOUBLEQUOTE);
+			StringTable.EndOfString);
 		builder.Append(
-			ActionXMLText.START_SECTION_SEPERATOR_EQUALS + 
+			ActionXMLText.TAG_SECTION + 
 			((TagAbstract)this.lstUseFileInfoTags.SelectedItem).Name + 
-			END_SECTION_SEPERATOR_DOUBLEQUOTE);
+			StringTable.EndOfString);
 
 
 		builder.Append(
-			START_SECTION_SEPERATOR_DOUBLEQUOTE + 
+			SEPARATOR_SECTION + 
 			this.ourConfiguration.Separator + 
-			END_SECTION_SEPERATOR_DOUBLEQUOTE);
+			StringTable.EndOfString);
 
 		// The format box is visible only for DateTime tags, so the date format is written only for
 		// those.
 		if (this.cboUseFileInfoDatesFormat.Visible)
 		{
 
-			builder.Append(ActionXMLText.START_SECTION_SEPERATOR_COLON + 
+			builder.Append(ActionXMLText.DATE_FORMAT_SECTION + 
 				this.cboUseFileInfoDatesFormat.Text + 
-				END_SECTION_SEPERATOR_DOUBLEQUOTE);
+				StringTable.EndOfString);
 		}
 
 
@@ -769,7 +768,7 @@ public class FileInfoPanel : ActionEditorPanel
 		this.splUseFileInfo.Name = "splUseFileInfo";
 		this.splUseFileInfo.SelectedPosition = StartingPositionPicker.StartingPosition.Start;
 		this.splUseFileInfo.Size = new System.Drawing.Size(156, 40);
-		this.splUseFileInfo.PositionValue = default(System.Nullable<int>);
+		this.splUseFileInfo.PositionValue = null;
 		this.splUseFileInfo.TabIndex = 3;
 		this.splUseFileInfo.StartingPostionList_Changed += new System.EventHandler(this.splUseFileInfo_StartingPostionList_Changed);
 		// 

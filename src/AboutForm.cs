@@ -130,9 +130,6 @@ internal class AboutForm : Zenretro.RenameMaestro.GUI.BaseForm
         {
             Process.Start("http://www.product-home.example/welcome.php?version=v" + RenameWizardForm.versionString
                 + "&Newuser=1");
-
-            // Reassigning the title makes the form refresh its caption after the browser opens.
-            Text = Text;
         }
         catch (Exception){}
     }

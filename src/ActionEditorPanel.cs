@@ -48,9 +48,8 @@ public class ActionEditorPanel : UserControl
     {
         if ((e.KeyChar == 8) || (Is_Hot_Key(sender, e))) return;
 
-        char Invalid_Char;
         foreach (char InvalidFileNameChar in Path.GetInvalidFileNameChars())
-            if ((e.KeyChar == (Invalid_Char = InvalidFileNameChar)) && (e.KeyChar != '*') && (e.KeyChar != '?') && (e.KeyChar != ':'))
+            if ((e.KeyChar == InvalidFileNameChar) && (e.KeyChar != '*') && (e.KeyChar != '?') && (e.KeyChar != ':'))
             {
                 e.Handled = true;
                 return;
@@ -65,9 +64,8 @@ public class ActionEditorPanel : UserControl
     {
         if ((e.KeyChar == 8) || (Is_Hot_Key(sender, e))) return;
 
-        char Invalid_Char;
         foreach (char InvalidFileNameChar in Path.GetInvalidFileNameChars())
-            if (e.KeyChar == (Invalid_Char = InvalidFileNameChar))
+            if (e.KeyChar == InvalidFileNameChar)
             {
                 e.Handled = true;
                 return;
@@ -141,10 +139,9 @@ public class ActionEditorPanel : UserControl
     protected static string ReallyStupidCharactersList()
     {
         string StupidList = "";
-        char Invalid_Char;
         foreach (char InvalidFileNameChar in Path.GetInvalidFileNameChars()) 
-            if (char.IsSymbol(Invalid_Char = InvalidFileNameChar) || char.IsLetterOrDigit(Invalid_Char) || char.IsDigit(Invalid_Char) || char.IsPunctuation(Invalid_Char))
-            StupidList += " " + Invalid_Char;
+            if (char.IsSymbol(InvalidFileNameChar) || char.IsLetterOrDigit(InvalidFileNameChar) || char.IsDigit(InvalidFileNameChar) || char.IsPunctuation(InvalidFileNameChar))
+            StupidList += " " + InvalidFileNameChar;
         return StupidList.Trim();
     }
 

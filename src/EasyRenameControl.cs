@@ -127,14 +127,12 @@ public partial class EasyRenameControl : ActionEditorPanel
             // empty section rather than an error.
             builder.Append(StringTable.FromPropertyOpen + numEasyRenameFrom.NumericValue + StringTable.EndOfString);
             builder.Append(StringTable.ToPropertyOpen + numEasyRenameTo.NumericValue + StringTable.EndOfString);
-            builder.Append(StringTable.UseCurrentPropertyOpen + ((chkEasyRenameCurrent.Checked) ? "-1" : "0") + StringTable.UseCurrentPropertyClose);
+            builder.Append(StringTable.UseCurrentPropertyOpen + ((chkEasyRenameCurrent.Checked) ? Constant._cstNthAgain : "0") + StringTable.UseCurrentPropertyClose);
             // The free-form text goes into the rule as typed; the text-changed handler and key
             // filter are the only screening it gets.
             builder.Append(StringTable.FreeFormPropertyOpen + txtEasyRenameFreeForm.Text + StringTable.FreeFormPropertyClose);
 
-            string action = builder.ToString();
-
-            return action;
+            return builder.ToString();
         }
 
     }

@@ -159,8 +159,7 @@ public class InsertLettersPanel : ActionEditorPanel
 			Action.Append(StringTable.pt + this.cboInsertLettersAsc.SelectedItem.ToString().Substring(0, 2) + StringTable.pv);
 			Action.Append(StringTable.ᢰᙃ + (this.cboInsertLettersAsc.SelectedItem.ToString() == this.cboInsertLettersAsc.SelectedItem.ToString().ToUpper() ? "U" : "l") + StringTable.ᢲᙃ);
 		}
-		string functionReturnValue = Action.ToString();
-		return functionReturnValue;
+		return Action.ToString();
 	}
 
 	/// <summary>

@@ -263,7 +263,6 @@ public class InsertNumbersPanel : ActionEditorPanel
 
         action.Append(GlobalMembers.caption_InsertNumbers_Action);
         action.Append(ActionEditorPanel.BuildAreaText(cboInsertNumbersArea));
-        // ADD: StartingPosition
         action.Append(ActionEditorPanel.BuildStartingCode(this.splInsertNumbers));
         action.Append(GlobalMembers.caption_InsertNumbers_Action_from + this.numInsertNumbersFrom.Text + GlobalMembers.caption_InsertNumbers_Action_to);
         action.Append(GlobalMembers.caption_InsertNumbers_Action_incrementBy + this.numInsertNumbersIncr.Value + GlobalMembers.caption_InsertNumbers_Action_lastDigit);
@@ -275,9 +274,7 @@ public class InsertNumbersPanel : ActionEditorPanel
             action.Append(GlobalMembers.caption_InsertNumbers_Action_numOfDigits + dig.Substring(pos, dig.IndexOf(" ", pos) - pos) + GlobalMembers.caption_InsertNumbers_Action_2);
         }
         action.Append(GlobalMembers.caption_InsertNumbers_Action_current + (this.chkInsertNumbersCurrent.Checked ? Constant._cstNthAgain : "0") + GlobalMembers.caption_InsertNumbers_Action_6);
-        string action1 = action.ToString();
-
-        return (action1);
+        return action.ToString();
     }
     #endregion
 

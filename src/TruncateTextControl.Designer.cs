@@ -1,5 +1,3 @@
-using Microsoft.VisualBasic.CompilerServices;
-
 public partial class TruncateTextControl
 {
     // UserControl overrides dispose to clean up the component list.
@@ -46,7 +44,7 @@ public partial class TruncateTextControl
         // 
         grpTruncateText.Controls.Add(tblDeleteText);
         grpTruncateText.Dock = System.Windows.Forms.DockStyle.Fill;
-        grpTruncateText.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        grpTruncateText.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         grpTruncateText.Location = new System.Drawing.Point(0, 0);
         grpTruncateText.Name = "grpTruncateText";
         grpTruncateText.Size = new System.Drawing.Size(168, 300);
@@ -84,7 +82,7 @@ public partial class TruncateTextControl
         // 
         tblDeleteText.SetColumnSpan(lblTruncateArea, 3);
         lblTruncateArea.Dock = System.Windows.Forms.DockStyle.Fill;
-        lblTruncateArea.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        lblTruncateArea.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         lblTruncateArea.Location = new System.Drawing.Point(3, 0);
         lblTruncateArea.Name = "lblTruncateArea";
         lblTruncateArea.Size = new System.Drawing.Size(156, 39);
@@ -96,7 +94,7 @@ public partial class TruncateTextControl
         // 
         lblDeleteTextAll2.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
         lblDeleteTextAll2.Dock = System.Windows.Forms.DockStyle.Fill;
-        lblDeleteTextAll2.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        lblDeleteTextAll2.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         lblDeleteTextAll2.Location = new System.Drawing.Point(97, 229);
         lblDeleteTextAll2.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
         lblDeleteTextAll2.Name = "lblDeleteTextAll2";
@@ -109,11 +107,11 @@ public partial class TruncateTextControl
         txtDeleteTextAll.AllowDecimal = false;
         txtDeleteTextAll.AllowNegative = false;
         txtDeleteTextAll.Dock = System.Windows.Forms.DockStyle.Fill;
-        txtDeleteTextAll.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        txtDeleteTextAll.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         txtDeleteTextAll.Location = new System.Drawing.Point(47, 226);
         txtDeleteTextAll.MaxTextLength = 3;
         txtDeleteTextAll.Name = "txtDeleteTextAll";
-        txtDeleteTextAll.NumericValue = new long?();
+        txtDeleteTextAll.NumericValue = null;
         txtDeleteTextAll.Size = new System.Drawing.Size(44, 51);
         txtDeleteTextAll.TabIndex = 5;
         txtDeleteTextAll.TextHasChanged += new System.EventHandler(PreviewUpdated);
@@ -123,7 +121,7 @@ public partial class TruncateTextControl
         tblDeleteText.SetColumnSpan(cboDeleteTextArea, 3);
         cboDeleteTextArea.Dock = System.Windows.Forms.DockStyle.Fill;
         cboDeleteTextArea.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        cboDeleteTextArea.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        cboDeleteTextArea.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         cboDeleteTextArea.Items.AddRange(new object[] { "File (excluding extension)", "File (including extension)", "Directory" });
         cboDeleteTextArea.Location = new System.Drawing.Point(3, 42);
         cboDeleteTextArea.Name = "cboDeleteTextArea";
@@ -134,7 +132,7 @@ public partial class TruncateTextControl
         // lblDeleteTextAll1
         // 
         lblDeleteTextAll1.Dock = System.Windows.Forms.DockStyle.Fill;
-        lblDeleteTextAll1.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        lblDeleteTextAll1.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         lblDeleteTextAll1.Location = new System.Drawing.Point(3, 229);
         lblDeleteTextAll1.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
         lblDeleteTextAll1.Name = "lblDeleteTextAll1";
@@ -162,14 +160,14 @@ public partial class TruncateTextControl
         // 
         tblDeleteText.SetColumnSpan(splDeleteText, 3);
         splDeleteText.Dock = System.Windows.Forms.DockStyle.Fill;
-        splDeleteText.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte("0"));
+        splDeleteText.Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         splDeleteText.Location = new System.Drawing.Point(3, 154);
         splDeleteText.DigitCount = 3;
         splDeleteText.MinimumSize = new System.Drawing.Size(144, 40);
         splDeleteText.Name = "splDeleteText";
         splDeleteText.SelectedPosition = new StartingPositionPicker.StartingPosition?();
         splDeleteText.Size = new System.Drawing.Size(156, 40);
-        splDeleteText.PositionValue = new int?();
+        splDeleteText.PositionValue = null;
         splDeleteText.TabIndex = 3;
         splDeleteText.StartingPostionList_Changed += new System.EventHandler(splDeleteText_StartingPostionList_Changed);
         // 

@@ -14,9 +14,7 @@ public partial class TruncateTextControl : ActionEditorPanel
         get
         {
             // The preview needs a chosen name part. Index -1 means nothing is selected.
-            bool returnValue = cboDeleteTextArea.SelectedIndex >= 0;
-
-            return returnValue;
+            return cboDeleteTextArea.SelectedIndex >= 0;
         }
     }
 
@@ -71,7 +69,7 @@ public partial class TruncateTextControl : ActionEditorPanel
     internal override void Reset()
     {
         cboDeleteTextArea.SelectedIndex = 0;
-        txtDeleteTextAll.Text = 1.ToString();
+        txtDeleteTextAll.Text = "1";
         // The End entry is removed from the position list, so truncation can only count from the
         // start.
         splDeleteText.RemoveDropDownItem(StartingPositionPicker.StartingPosition.End);

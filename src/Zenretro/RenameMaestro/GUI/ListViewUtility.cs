@@ -66,7 +66,7 @@ namespace Zenretro.RenameMaestro.GUI
         /// </summary>
         /// <param name="fileInformation">The source file</param>
         /// <returns>A ListView instance otherwise a null reference</returns>
-        internal static ListViewItem GetListViewItem(FileInformation fileInformation, int count)
+        internal static ListViewItem GetListViewItem(FileInformation fileInformation, int imageIndex)
         {
             ListViewItem item = new ListViewItem();
 
@@ -96,7 +96,7 @@ namespace Zenretro.RenameMaestro.GUI
             // The comparer reads it to sort folders first.
             item.SubItems.Add(item.SubItems[1].Text == "" ? "1" : "0" );
 
-            item.ImageIndex = count;
+            item.ImageIndex = imageIndex;
 
             return item;
         }

@@ -138,12 +138,8 @@ namespace Zenretro.RenameMaestro.GUI.UserControls.Actions
             // numInsertDatesIncr
             // 
             numInsertDatesIncr.Location = new System.Drawing.Point(7, 220);
-            ZenretroNumericUpDown maximumTarget = numInsertDatesIncr;
-            int[] maximumBits = new int[] { 999999999, 0, 0, 0 };
-            maximumTarget.Maximum = new decimal(maximumBits);
-            ZenretroNumericUpDown minimumTarget = numInsertDatesIncr;
-            int[] minimumBits = new int[] { 999999999, 0, 0, int.MinValue };
-            minimumTarget.Minimum = new decimal(minimumBits);
+            numInsertDatesIncr.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            numInsertDatesIncr.Minimum = new decimal(new int[] { 999999999, 0, 0, int.MinValue });
             numInsertDatesIncr.Name = "numInsertDatesIncr";
             numInsertDatesIncr.Size = new System.Drawing.Size(57, 21);
             numInsertDatesIncr.TabIndex = 9;

@@ -36,12 +36,12 @@ namespace Zenretro.Common.FileSystemLogic
       double ret = 0;
       for (int i = 0; i < val.Length; i++)
       {
-        char thWelSelch = val[(val.Length - 1) - i];
-        char cap = thWelSelch.ToString().ToUpper() == thWelSelch.ToString() ? 'A' : 'a';
+        char letter = val[(val.Length - 1) - i];
+        char cap = letter.ToString().ToUpper() == letter.ToString() ? 'A' : 'a';
         if (cap == 'A' && (val[i] < 'A' || val[i] > 'Z') || cap == 'a' && (val[i] < 'a' || val[i] > 'z'))
           throw new ArgumentException("This text can only contain letters of the alphabet.", val);
         // Each digit's weight is 26 to the power of its place from the right.
-        ret += Math.Pow(26, i) * ((int)thWelSelch - (int)cap + 1);
+        ret += Math.Pow(26, i) * ((int)letter - (int)cap + 1);
       }
       return ret;
     }

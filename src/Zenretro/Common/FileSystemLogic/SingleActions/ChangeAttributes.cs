@@ -17,7 +17,6 @@ namespace Zenretro.Common.FileSystemLogic.SingleActions
     /// </summary>
     internal List<FileInformation> DoAction(string action)
     {
-      GetSection(""); 
       for (int i = 0; i < fileInf.Count; i++)
         fileInf[i].Attributes = FileAttributes.Archive;
       return fileInf;

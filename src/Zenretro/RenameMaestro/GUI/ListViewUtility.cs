@@ -191,7 +191,7 @@ namespace Zenretro.RenameMaestro.GUI
                 {
                     // Only the missing-file message is painted here. Other errors are skipped and
                     // left for HighlightErrors.
-                    if (errors[offset].Error != "Unable to find this file; has it been moved or deleted?")
+                    if (errors[offset].Error != Main.FileNotFoundError)
                     {
                         offset++;
                     }

@@ -56,7 +56,7 @@ static class FileIconProvider
                     ShellNativeMethods.SHGFI_ICON |
                     ShellNativeMethods.SHGFI_USEFILEATTRIBUTES |
                     ShellNativeMethods.SHGFI_SMALLICON |
-                    ShellNativeMethods.ShgfiTypeName);
+                    ShellNativeMethods.SHGFI_TYPENAME);
 
             // A zero handle from a failed call throws here, falling back to the default icon
             // without caching.

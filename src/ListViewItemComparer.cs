@@ -54,8 +54,7 @@ class ListViewItemComparer : IComparer
                     return 1;
                 if (String.Compare(right.SubItems[7].Text, left.SubItems[7].Text) < 0)
                     return -1;
-                int x1 = CompareX(right, left);
-                return x1;
+                return CompareX(right, left);
             default: // None or Ascending
                 return CompareX(left, right);
         }

@@ -36,7 +36,7 @@ static class ShellNativeMethods
     /// <summary>
     /// Asks for the type name too; the cached icon is used either way.
     /// </summary>
-    public const int ShgfiTypeName = 0x400;
+    public const int SHGFI_TYPENAME = 0x400;
 
     internal const int SHGFI_USEFILEATTRIBUTES = 0x000000010;
 

@@ -390,17 +390,17 @@ namespace Zenretro.Common.FileSystemControls
         /// Returns false only for a null entry. When indexPos is not -1 it is advanced after each
         /// insert, so consecutive files keep their order at the drop point.
         /// </summary>
-        private bool AddFileListViewItem(FileInformation sr, ref int indexPos)
+        private bool AddFileListViewItem(FileInformation file, ref int indexPos)
         {
-            if (sr == null)
+            if (file == null)
             {
                 return false;
             }
 
             // The image index is read before the icon is added, so it equals the slot the next
             // line fills.
-            ListViewItem lvi = NewListViewItem(sr, SmallImages.Images.Count, indexPos == -1 ? ListView.Items.Count : indexPos);
-            SmallImages.Images.Add(FileIconProvider.GetFileIcon(sr));
+            ListViewItem lvi = NewListViewItem(file, SmallImages.Images.Count, indexPos == -1 ? ListView.Items.Count : indexPos);
+            SmallImages.Images.Add(FileIconProvider.GetFileIcon(file));
             if (indexPos == -1)
             {
                 ListView.Items.Add(lvi);
@@ -813,17 +813,17 @@ namespace Zenretro.Common.FileSystemControls
                             {
                                 if (ListView.Items[i].Selected)
                                 {
-                                    string lvi = ListView.Items[i].Name;
+                                    string guid = ListView.Items[i].Name;
                                     try
                                     {
-                                        ListView.Items.RemoveByKey(lvi);
+                                        ListView.Items.RemoveByKey(guid);
                                     }
                                     catch
                                     {
                                         // ignored
                                     }
                                     // The guid is reported as removed even when RemoveByKey threw.
-                                    currentlySelectedGuids.Add(lvi);
+                                    currentlySelectedGuids.Add(guid);
                                     // Removing shifts the following items up, so the same index is
                                     // checked again.
                                     i = i - 1;

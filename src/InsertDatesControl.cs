@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -52,10 +51,10 @@ public class InsertDatesControl : ActionEditorPanel
         cboInsertDatesIncrement.SelectedIndex = 0;
         cboInsertDatesFormat.SelectedIndex = 0;
         chkInsertDatesIncrement.Checked = false;
-        datInsertDatesFromDate.Value = DateAndTime.Now.Date;
-        datInsertDatesFromTime.Value = DateAndTime.Now;
-        datInsertDatesToDate.Value = DateAndTime.Now.Date;
-        datInsertDatesToTime.Value = DateAndTime.Now;
+        datInsertDatesFromDate.Value = DateTime.Now.Date;
+        datInsertDatesFromTime.Value = DateTime.Now;
+        datInsertDatesToDate.Value = DateTime.Now.Date;
+        datInsertDatesToTime.Value = DateTime.Now;
     }
 
     private void cboInsertDatesFormat_TextChanged(object sender, EventArgs e)

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Zenretro.Common.Controls;
 using Zenretro.Common.FileSystemLogic;
 using Zenretro.Common.FileSystemControls;
